@@ -119,6 +119,159 @@ namespace WindowsFormsApplication1
             this.ioc_mov = new WindowsFormsApplication1.Form_VZ.ioControl(this.components);
             this.ioc_socekka = new WindowsFormsApplication1.Form_VZ.ioControl(this.components);
             this.ioc_socev = new WindowsFormsApplication1.Form_VZ.ioControl(this.components);
+            this.panel_main = new System.Windows.Forms.Panel();
+            this.label_choose_item = new System.Windows.Forms.Label();
+            this.listBox_select = new System.Windows.Forms.ListBox();
+            this.label_our_select = new System.Windows.Forms.Label();
+            this.textBox_user_choice = new System.Windows.Forms.TextBox();
+            this.button_prev = new System.Windows.Forms.Button();
+            this.button_next = new System.Windows.Forms.Button();
+            this.button_new_choose = new System.Windows.Forms.Button();
+            this.button_read_write_automatic = new System.Windows.Forms.Button();
+            this.label_version_main = new System.Windows.Forms.Label();
+            this.tabControl_action = new System.Windows.Forms.TabControl();
+            this.tabPage_automatic = new System.Windows.Forms.TabPage();
+            this.pictureBox_panel_CALDANIA_1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_panel_CALDANIA_2 = new System.Windows.Forms.PictureBox();
+            this.tabPage_manual = new System.Windows.Forms.TabPage();
+            this.label_manual_mode = new System.Windows.Forms.Label();
+            this.panel_manually_mode = new System.Windows.Forms.Panel();
+            this.label_channel_A = new System.Windows.Forms.Label();
+            this.label_adrA = new System.Windows.Forms.Label();
+            this.label_offsetA = new System.Windows.Forms.Label();
+            this.label_lenA = new System.Windows.Forms.Label();
+            this.label_fileA = new System.Windows.Forms.Label();
+            this.check_A_1 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_A1 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_A1 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_A1 = new System.Windows.Forms.TextBox();
+            this.textbox_file_A1 = new System.Windows.Forms.TextBox();
+            this.button_file_A1 = new System.Windows.Forms.Button();
+            this.check_A_2 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_A2 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_A2 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_A2 = new System.Windows.Forms.TextBox();
+            this.textbox_file_A2 = new System.Windows.Forms.TextBox();
+            this.button_file_A2 = new System.Windows.Forms.Button();
+            this.check_A_3 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_A3 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_A3 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_A3 = new System.Windows.Forms.TextBox();
+            this.textbox_file_A3 = new System.Windows.Forms.TextBox();
+            this.button_file_A3 = new System.Windows.Forms.Button();
+            this.check_A_4 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_A4 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_A4 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_A4 = new System.Windows.Forms.TextBox();
+            this.textbox_file_A4 = new System.Windows.Forms.TextBox();
+            this.button_file_A4 = new System.Windows.Forms.Button();
+            this.label_channel_B = new System.Windows.Forms.Label();
+            this.label_adrB = new System.Windows.Forms.Label();
+            this.label_offsetB = new System.Windows.Forms.Label();
+            this.label_lenB = new System.Windows.Forms.Label();
+            this.label_fileB = new System.Windows.Forms.Label();
+            this.check_B_1 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_B1 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_B1 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_B1 = new System.Windows.Forms.TextBox();
+            this.textbox_file_B1 = new System.Windows.Forms.TextBox();
+            this.button_file_B1 = new System.Windows.Forms.Button();
+            this.check_B_2 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_B2 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_B2 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_B2 = new System.Windows.Forms.TextBox();
+            this.textbox_file_B2 = new System.Windows.Forms.TextBox();
+            this.button_file_B2 = new System.Windows.Forms.Button();
+            this.check_B_3 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_B3 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_B3 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_B3 = new System.Windows.Forms.TextBox();
+            this.textbox_file_B3 = new System.Windows.Forms.TextBox();
+            this.button_file_B3 = new System.Windows.Forms.Button();
+            this.check_B_4 = new System.Windows.Forms.CheckBox();
+            this.tb_i2c_adr_B4 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_offset_B4 = new System.Windows.Forms.TextBox();
+            this.tb_i2c_length_B4 = new System.Windows.Forms.TextBox();
+            this.textbox_file_B4 = new System.Windows.Forms.TextBox();
+            this.button_file_B4 = new System.Windows.Forms.Button();
+            this.panel_read_write = new System.Windows.Forms.Panel();
+            this.radio_read = new System.Windows.Forms.RadioButton();
+            this.radio_write = new System.Windows.Forms.RadioButton();
+            this.button_read_write_manual = new System.Windows.Forms.Button();
+            this.tabPage_info = new System.Windows.Forms.TabPage();
+            this.label_info_mode = new System.Windows.Forms.Label();
+            this.textBox_inf = new System.Windows.Forms.TextBox();
+            this.state_info = new System.Windows.Forms.Panel();
+            this.label_t_COM = new System.Windows.Forms.Label();
+            this.label_t_State = new System.Windows.Forms.Label();
+            this.label_t_watchdog = new System.Windows.Forms.Label();
+            this.label_COM_int = new System.Windows.Forms.Label();
+            this.label_COM_send = new System.Windows.Forms.Label();
+            this.label_COM_read = new System.Windows.Forms.Label();
+            this.label_com_thread = new System.Windows.Forms.Label();
+            this.label_save_thread = new System.Windows.Forms.Label();
+            this.label_XC167 = new System.Windows.Forms.Label();
+            this.label_XC167_boot = new System.Windows.Forms.Label();
+            this.label_XC167_Read_Write = new System.Windows.Forms.Label();
+            this.label_channel = new System.Windows.Forms.Label();
+            this.label_run_process = new System.Windows.Forms.Label();
+            this.label_wait_process = new System.Windows.Forms.Label();
+            this.tabPage_VZ = new System.Windows.Forms.TabPage();
+            this.panel_login = new System.Windows.Forms.Panel();
+            this.label_log_in = new System.Windows.Forms.Label();
+            this.label_licence_file = new System.Windows.Forms.Label();
+            this.textBox_licence_path = new System.Windows.Forms.TextBox();
+            this.button_select_licence = new System.Windows.Forms.Button();
+            this.label_password = new System.Windows.Forms.Label();
+            this.textBox_password = new System.Windows.Forms.TextBox();
+            this.button_login_ok = new System.Windows.Forms.Button();
+            this.button_login_cancel = new System.Windows.Forms.Button();
+            this.panel_change_password = new System.Windows.Forms.Panel();
+            this.label_old_password = new System.Windows.Forms.Label();
+            this.textBox_old_password = new System.Windows.Forms.TextBox();
+            this.label_new_password = new System.Windows.Forms.Label();
+            this.textBox_new_password = new System.Windows.Forms.TextBox();
+            this.label_confirmation = new System.Windows.Forms.Label();
+            this.textBox_confirmation = new System.Windows.Forms.TextBox();
+            this.button_change_ok = new System.Windows.Forms.Button();
+            this.button_change_cancel = new System.Windows.Forms.Button();
+            this.panel_user_information = new System.Windows.Forms.Panel();
+            this.label_user_information = new System.Windows.Forms.Label();
+            this.button_user_information_ok = new System.Windows.Forms.Button();
+            this.statusStrip_main = new System.Windows.Forms.StatusStrip();
+            this.StatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusBar = new System.Windows.Forms.ToolStripProgressBar();
+            this.StatusLabel4 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip_main = new System.Windows.Forms.MenuStrip();
+            this.menu_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_1_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_2_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu2_1_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu2_1_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu2_1_3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu2_1_4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu2_1_5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_2_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_2_3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_3_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_3_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_4_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_5_1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_5_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.state_timer = new System.Windows.Forms.Timer(this.components);
+            this.timer_receive_serial_port = new System.Windows.Forms.Timer(this.components);
+            this.timer_watchdog = new System.Windows.Forms.Timer(this.components);
+            this.serialPort = new System.IO.Ports.SerialPort(this.components);
+            this.imageList_panel = new System.Windows.Forms.ImageList(this.components);
+            this.open_licence_dialog = new System.Windows.Forms.OpenFileDialog();
+            this.open_own_file_dialog = new System.Windows.Forms.OpenFileDialog();
+            this.save_own_file_dialog = new System.Windows.Forms.SaveFileDialog();
             this.mainTabControl.SuspendLayout();
             this.konTab.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -135,6 +288,7 @@ namespace WindowsFormsApplication1
             // 
             // mainTabControl
             // 
+            this.mainTabControl.Controls.Add(this.tabPage_VZ);
             this.mainTabControl.Controls.Add(this.konTab);
             this.mainTabControl.Controls.Add(this.OTab);
             this.mainTabControl.Controls.Add(this.aBTab);
@@ -1331,6 +1485,1197 @@ namespace WindowsFormsApplication1
             this.ioc_socev.GrayscaleChanged += new System.EventHandler(this.ioControl17_GrayscaleChanged);
             this.ioc_socev.StateChanged += new System.EventHandler(this.ioControl18_StateChanged);
             // 
+            // panel_main
+            // 
+            this.panel_main.Controls.Add(this.label_choose_item);
+            this.panel_main.Controls.Add(this.listBox_select);
+            this.panel_main.Controls.Add(this.label_our_select);
+            this.panel_main.Controls.Add(this.textBox_user_choice);
+            this.panel_main.Controls.Add(this.button_prev);
+            this.panel_main.Controls.Add(this.button_next);
+            this.panel_main.Controls.Add(this.button_new_choose);
+            this.panel_main.Controls.Add(this.button_read_write_automatic);
+            this.panel_main.Controls.Add(this.label_version_main);
+            this.panel_main.Location = new System.Drawing.Point(6, 6);
+            this.panel_main.Size = new System.Drawing.Size(330, 470);
+            this.panel_main.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_main.Name = "panel_main";
+            // 
+            // label_choose_item
+            // 
+            this.label_choose_item.Location = new System.Drawing.Point(6, 6);
+            this.label_choose_item.Size = new System.Drawing.Size(316, 18);
+            this.label_choose_item.Text = "-";
+            this.label_choose_item.Name = "label_choose_item";
+            // 
+            // listBox_select
+            // 
+            this.listBox_select.Location = new System.Drawing.Point(6, 28);
+            this.listBox_select.Size = new System.Drawing.Size(316, 199);
+            this.listBox_select.Name = "listBox_select";
+            this.listBox_select.DoubleClick += new System.EventHandler(this.listBox_select_DoubleClick);
+            // 
+            // label_our_select
+            // 
+            this.label_our_select.Location = new System.Drawing.Point(6, 236);
+            this.label_our_select.Size = new System.Drawing.Size(316, 18);
+            this.label_our_select.Text = "-";
+            this.label_our_select.Name = "label_our_select";
+            // 
+            // textBox_user_choice
+            // 
+            this.textBox_user_choice.Location = new System.Drawing.Point(6, 258);
+            this.textBox_user_choice.Multiline = true;
+            this.textBox_user_choice.ReadOnly = true;
+            this.textBox_user_choice.Size = new System.Drawing.Size(316, 90);
+            this.textBox_user_choice.Name = "textBox_user_choice";
+            // 
+            // button_prev
+            // 
+            this.button_prev.Location = new System.Drawing.Point(6, 356);
+            this.button_prev.Size = new System.Drawing.Size(100, 30);
+            this.button_prev.Text = "<<";
+            this.button_prev.UseVisualStyleBackColor = true;
+            this.button_prev.Name = "button_prev";
+            this.button_prev.Click += new System.EventHandler(this.button_prev_Click);
+            // 
+            // button_next
+            // 
+            this.button_next.Location = new System.Drawing.Point(112, 356);
+            this.button_next.Size = new System.Drawing.Size(100, 30);
+            this.button_next.Text = ">>";
+            this.button_next.UseVisualStyleBackColor = true;
+            this.button_next.Name = "button_next";
+            this.button_next.Click += new System.EventHandler(this.button_next_Click);
+            // 
+            // button_new_choose
+            // 
+            this.button_new_choose.Location = new System.Drawing.Point(218, 356);
+            this.button_new_choose.Size = new System.Drawing.Size(104, 30);
+            this.button_new_choose.Text = "-";
+            this.button_new_choose.UseVisualStyleBackColor = true;
+            this.button_new_choose.Name = "button_new_choose";
+            this.button_new_choose.Click += new System.EventHandler(this.button_new_choose_Click);
+            // 
+            // button_read_write_automatic
+            // 
+            this.button_read_write_automatic.Location = new System.Drawing.Point(6, 392);
+            this.button_read_write_automatic.Size = new System.Drawing.Size(316, 40);
+            this.button_read_write_automatic.Text = "-";
+            this.button_read_write_automatic.UseVisualStyleBackColor = true;
+            this.button_read_write_automatic.Name = "button_read_write_automatic";
+            this.button_read_write_automatic.Click += new System.EventHandler(this.button_read_write_automatic_Click);
+            // 
+            // label_version_main
+            // 
+            this.label_version_main.Location = new System.Drawing.Point(6, 440);
+            this.label_version_main.Size = new System.Drawing.Size(316, 18);
+            this.label_version_main.Text = "-";
+            this.label_version_main.Name = "label_version_main";
+            // 
+            // tabControl_action
+            // 
+            this.tabControl_action.Controls.Add(this.tabPage_automatic);
+            this.tabControl_action.Controls.Add(this.tabPage_manual);
+            this.tabControl_action.Controls.Add(this.tabPage_info);
+            this.tabControl_action.Location = new System.Drawing.Point(342, 6);
+            this.tabControl_action.Size = new System.Drawing.Size(636, 560);
+            this.tabControl_action.SelectedIndex = 0;
+            this.tabControl_action.Name = "tabControl_action";
+            // 
+            // tabPage_automatic
+            // 
+            this.tabPage_automatic.Controls.Add(this.pictureBox_panel_CALDANIA_1);
+            this.tabPage_automatic.Controls.Add(this.pictureBox_panel_CALDANIA_2);
+            this.tabPage_automatic.Text = "-";
+            this.tabPage_automatic.UseVisualStyleBackColor = true;
+            this.tabPage_automatic.Name = "tabPage_automatic";
+            // 
+            // pictureBox_panel_CALDANIA_1
+            // 
+            this.pictureBox_panel_CALDANIA_1.Location = new System.Drawing.Point(10, 10);
+            this.pictureBox_panel_CALDANIA_1.Size = new System.Drawing.Size(300, 150);
+            this.pictureBox_panel_CALDANIA_1.TabStop = false;
+            this.pictureBox_panel_CALDANIA_1.Name = "pictureBox_panel_CALDANIA_1";
+            // 
+            // pictureBox_panel_CALDANIA_2
+            // 
+            this.pictureBox_panel_CALDANIA_2.Location = new System.Drawing.Point(318, 10);
+            this.pictureBox_panel_CALDANIA_2.Size = new System.Drawing.Size(300, 150);
+            this.pictureBox_panel_CALDANIA_2.TabStop = false;
+            this.pictureBox_panel_CALDANIA_2.Name = "pictureBox_panel_CALDANIA_2";
+            // 
+            // tabPage_manual
+            // 
+            this.tabPage_manual.Controls.Add(this.label_manual_mode);
+            this.tabPage_manual.Controls.Add(this.panel_manually_mode);
+            this.tabPage_manual.Text = "-";
+            this.tabPage_manual.UseVisualStyleBackColor = true;
+            this.tabPage_manual.Name = "tabPage_manual";
+            // 
+            // label_manual_mode
+            // 
+            this.label_manual_mode.Location = new System.Drawing.Point(10, 10);
+            this.label_manual_mode.Size = new System.Drawing.Size(600, 18);
+            this.label_manual_mode.Text = "-";
+            this.label_manual_mode.Name = "label_manual_mode";
+            // 
+            // panel_manually_mode
+            // 
+            this.panel_manually_mode.Controls.Add(this.label_channel_A);
+            this.panel_manually_mode.Controls.Add(this.label_adrA);
+            this.panel_manually_mode.Controls.Add(this.label_offsetA);
+            this.panel_manually_mode.Controls.Add(this.label_lenA);
+            this.panel_manually_mode.Controls.Add(this.label_fileA);
+            this.panel_manually_mode.Controls.Add(this.check_A_1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_A1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_A1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_A1);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_A1);
+            this.panel_manually_mode.Controls.Add(this.button_file_A1);
+            this.panel_manually_mode.Controls.Add(this.check_A_2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_A2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_A2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_A2);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_A2);
+            this.panel_manually_mode.Controls.Add(this.button_file_A2);
+            this.panel_manually_mode.Controls.Add(this.check_A_3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_A3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_A3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_A3);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_A3);
+            this.panel_manually_mode.Controls.Add(this.button_file_A3);
+            this.panel_manually_mode.Controls.Add(this.check_A_4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_A4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_A4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_A4);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_A4);
+            this.panel_manually_mode.Controls.Add(this.button_file_A4);
+            this.panel_manually_mode.Controls.Add(this.label_channel_B);
+            this.panel_manually_mode.Controls.Add(this.label_adrB);
+            this.panel_manually_mode.Controls.Add(this.label_offsetB);
+            this.panel_manually_mode.Controls.Add(this.label_lenB);
+            this.panel_manually_mode.Controls.Add(this.label_fileB);
+            this.panel_manually_mode.Controls.Add(this.check_B_1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_B1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_B1);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_B1);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_B1);
+            this.panel_manually_mode.Controls.Add(this.button_file_B1);
+            this.panel_manually_mode.Controls.Add(this.check_B_2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_B2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_B2);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_B2);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_B2);
+            this.panel_manually_mode.Controls.Add(this.button_file_B2);
+            this.panel_manually_mode.Controls.Add(this.check_B_3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_B3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_B3);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_B3);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_B3);
+            this.panel_manually_mode.Controls.Add(this.button_file_B3);
+            this.panel_manually_mode.Controls.Add(this.check_B_4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_adr_B4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_offset_B4);
+            this.panel_manually_mode.Controls.Add(this.tb_i2c_length_B4);
+            this.panel_manually_mode.Controls.Add(this.textbox_file_B4);
+            this.panel_manually_mode.Controls.Add(this.button_file_B4);
+            this.panel_manually_mode.Controls.Add(this.panel_read_write);
+            this.panel_manually_mode.Controls.Add(this.button_read_write_manual);
+            this.panel_manually_mode.Location = new System.Drawing.Point(0, 0);
+            this.panel_manually_mode.Size = new System.Drawing.Size(628, 534);
+            this.panel_manually_mode.Name = "panel_manually_mode";
+            // 
+            // label_channel_A
+            // 
+            this.label_channel_A.Location = new System.Drawing.Point(6, 6);
+            this.label_channel_A.Size = new System.Drawing.Size(200, 18);
+            this.label_channel_A.Text = "-";
+            this.label_channel_A.Name = "label_channel_A";
+            // 
+            // label_adrA
+            // 
+            this.label_adrA.Location = new System.Drawing.Point(60, 26);
+            this.label_adrA.Size = new System.Drawing.Size(86, 18);
+            this.label_adrA.Text = "-";
+            this.label_adrA.Name = "label_adrA";
+            // 
+            // label_offsetA
+            // 
+            this.label_offsetA.Location = new System.Drawing.Point(150, 26);
+            this.label_offsetA.Size = new System.Drawing.Size(86, 18);
+            this.label_offsetA.Text = "-";
+            this.label_offsetA.Name = "label_offsetA";
+            // 
+            // label_lenA
+            // 
+            this.label_lenA.Location = new System.Drawing.Point(240, 26);
+            this.label_lenA.Size = new System.Drawing.Size(86, 18);
+            this.label_lenA.Text = "-";
+            this.label_lenA.Name = "label_lenA";
+            // 
+            // label_fileA
+            // 
+            this.label_fileA.Location = new System.Drawing.Point(330, 26);
+            this.label_fileA.Size = new System.Drawing.Size(230, 18);
+            this.label_fileA.Text = "-";
+            this.label_fileA.Name = "label_fileA";
+            // 
+            // check_A_1
+            // 
+            this.check_A_1.Location = new System.Drawing.Point(6, 46);
+            this.check_A_1.Size = new System.Drawing.Size(50, 20);
+            this.check_A_1.Text = "A1";
+            this.check_A_1.UseVisualStyleBackColor = true;
+            this.check_A_1.Name = "check_A_1";
+            // 
+            // tb_i2c_adr_A1
+            // 
+            this.tb_i2c_adr_A1.Location = new System.Drawing.Point(60, 46);
+            this.tb_i2c_adr_A1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_A1.Name = "tb_i2c_adr_A1";
+            // 
+            // tb_i2c_offset_A1
+            // 
+            this.tb_i2c_offset_A1.Location = new System.Drawing.Point(150, 46);
+            this.tb_i2c_offset_A1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_A1.Name = "tb_i2c_offset_A1";
+            // 
+            // tb_i2c_length_A1
+            // 
+            this.tb_i2c_length_A1.Location = new System.Drawing.Point(240, 46);
+            this.tb_i2c_length_A1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_A1.Name = "tb_i2c_length_A1";
+            // 
+            // textbox_file_A1
+            // 
+            this.textbox_file_A1.Location = new System.Drawing.Point(330, 46);
+            this.textbox_file_A1.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A1.ReadOnly = true;
+            this.textbox_file_A1.Name = "textbox_file_A1";
+            // 
+            // button_file_A1
+            // 
+            this.button_file_A1.Location = new System.Drawing.Point(566, 45);
+            this.button_file_A1.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A1.Text = "...";
+            this.button_file_A1.UseVisualStyleBackColor = true;
+            this.button_file_A1.Name = "button_file_A1";
+            this.button_file_A1.Click += new System.EventHandler(this.button_file_A1_Click);
+            // 
+            // check_A_2
+            // 
+            this.check_A_2.Location = new System.Drawing.Point(6, 72);
+            this.check_A_2.Size = new System.Drawing.Size(50, 20);
+            this.check_A_2.Text = "A2";
+            this.check_A_2.UseVisualStyleBackColor = true;
+            this.check_A_2.Name = "check_A_2";
+            // 
+            // tb_i2c_adr_A2
+            // 
+            this.tb_i2c_adr_A2.Location = new System.Drawing.Point(60, 72);
+            this.tb_i2c_adr_A2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_A2.Name = "tb_i2c_adr_A2";
+            // 
+            // tb_i2c_offset_A2
+            // 
+            this.tb_i2c_offset_A2.Location = new System.Drawing.Point(150, 72);
+            this.tb_i2c_offset_A2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_A2.Name = "tb_i2c_offset_A2";
+            // 
+            // tb_i2c_length_A2
+            // 
+            this.tb_i2c_length_A2.Location = new System.Drawing.Point(240, 72);
+            this.tb_i2c_length_A2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_A2.Name = "tb_i2c_length_A2";
+            // 
+            // textbox_file_A2
+            // 
+            this.textbox_file_A2.Location = new System.Drawing.Point(330, 72);
+            this.textbox_file_A2.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A2.ReadOnly = true;
+            this.textbox_file_A2.Name = "textbox_file_A2";
+            // 
+            // button_file_A2
+            // 
+            this.button_file_A2.Location = new System.Drawing.Point(566, 71);
+            this.button_file_A2.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A2.Text = "...";
+            this.button_file_A2.UseVisualStyleBackColor = true;
+            this.button_file_A2.Name = "button_file_A2";
+            this.button_file_A2.Click += new System.EventHandler(this.button_file_A2_Click);
+            // 
+            // check_A_3
+            // 
+            this.check_A_3.Location = new System.Drawing.Point(6, 98);
+            this.check_A_3.Size = new System.Drawing.Size(50, 20);
+            this.check_A_3.Text = "A3";
+            this.check_A_3.UseVisualStyleBackColor = true;
+            this.check_A_3.Name = "check_A_3";
+            // 
+            // tb_i2c_adr_A3
+            // 
+            this.tb_i2c_adr_A3.Location = new System.Drawing.Point(60, 98);
+            this.tb_i2c_adr_A3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_A3.Name = "tb_i2c_adr_A3";
+            // 
+            // tb_i2c_offset_A3
+            // 
+            this.tb_i2c_offset_A3.Location = new System.Drawing.Point(150, 98);
+            this.tb_i2c_offset_A3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_A3.Name = "tb_i2c_offset_A3";
+            // 
+            // tb_i2c_length_A3
+            // 
+            this.tb_i2c_length_A3.Location = new System.Drawing.Point(240, 98);
+            this.tb_i2c_length_A3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_A3.Name = "tb_i2c_length_A3";
+            // 
+            // textbox_file_A3
+            // 
+            this.textbox_file_A3.Location = new System.Drawing.Point(330, 98);
+            this.textbox_file_A3.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A3.ReadOnly = true;
+            this.textbox_file_A3.Name = "textbox_file_A3";
+            // 
+            // button_file_A3
+            // 
+            this.button_file_A3.Location = new System.Drawing.Point(566, 97);
+            this.button_file_A3.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A3.Text = "...";
+            this.button_file_A3.UseVisualStyleBackColor = true;
+            this.button_file_A3.Name = "button_file_A3";
+            this.button_file_A3.Click += new System.EventHandler(this.button_file_A3_Click);
+            // 
+            // check_A_4
+            // 
+            this.check_A_4.Location = new System.Drawing.Point(6, 124);
+            this.check_A_4.Size = new System.Drawing.Size(50, 20);
+            this.check_A_4.Text = "A4";
+            this.check_A_4.UseVisualStyleBackColor = true;
+            this.check_A_4.Name = "check_A_4";
+            // 
+            // tb_i2c_adr_A4
+            // 
+            this.tb_i2c_adr_A4.Location = new System.Drawing.Point(60, 124);
+            this.tb_i2c_adr_A4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_A4.Name = "tb_i2c_adr_A4";
+            // 
+            // tb_i2c_offset_A4
+            // 
+            this.tb_i2c_offset_A4.Location = new System.Drawing.Point(150, 124);
+            this.tb_i2c_offset_A4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_A4.Name = "tb_i2c_offset_A4";
+            // 
+            // tb_i2c_length_A4
+            // 
+            this.tb_i2c_length_A4.Location = new System.Drawing.Point(240, 124);
+            this.tb_i2c_length_A4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_A4.Name = "tb_i2c_length_A4";
+            // 
+            // textbox_file_A4
+            // 
+            this.textbox_file_A4.Location = new System.Drawing.Point(330, 124);
+            this.textbox_file_A4.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A4.ReadOnly = true;
+            this.textbox_file_A4.Name = "textbox_file_A4";
+            // 
+            // button_file_A4
+            // 
+            this.button_file_A4.Location = new System.Drawing.Point(566, 123);
+            this.button_file_A4.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A4.Text = "...";
+            this.button_file_A4.UseVisualStyleBackColor = true;
+            this.button_file_A4.Name = "button_file_A4";
+            this.button_file_A4.Click += new System.EventHandler(this.button_file_A4_Click);
+            // 
+            // label_channel_B
+            // 
+            this.label_channel_B.Location = new System.Drawing.Point(6, 160);
+            this.label_channel_B.Size = new System.Drawing.Size(200, 18);
+            this.label_channel_B.Text = "-";
+            this.label_channel_B.Name = "label_channel_B";
+            // 
+            // label_adrB
+            // 
+            this.label_adrB.Location = new System.Drawing.Point(60, 180);
+            this.label_adrB.Size = new System.Drawing.Size(86, 18);
+            this.label_adrB.Text = "-";
+            this.label_adrB.Name = "label_adrB";
+            // 
+            // label_offsetB
+            // 
+            this.label_offsetB.Location = new System.Drawing.Point(150, 180);
+            this.label_offsetB.Size = new System.Drawing.Size(86, 18);
+            this.label_offsetB.Text = "-";
+            this.label_offsetB.Name = "label_offsetB";
+            // 
+            // label_lenB
+            // 
+            this.label_lenB.Location = new System.Drawing.Point(240, 180);
+            this.label_lenB.Size = new System.Drawing.Size(86, 18);
+            this.label_lenB.Text = "-";
+            this.label_lenB.Name = "label_lenB";
+            // 
+            // label_fileB
+            // 
+            this.label_fileB.Location = new System.Drawing.Point(330, 180);
+            this.label_fileB.Size = new System.Drawing.Size(230, 18);
+            this.label_fileB.Text = "-";
+            this.label_fileB.Name = "label_fileB";
+            // 
+            // check_B_1
+            // 
+            this.check_B_1.Location = new System.Drawing.Point(6, 200);
+            this.check_B_1.Size = new System.Drawing.Size(50, 20);
+            this.check_B_1.Text = "B1";
+            this.check_B_1.UseVisualStyleBackColor = true;
+            this.check_B_1.Name = "check_B_1";
+            // 
+            // tb_i2c_adr_B1
+            // 
+            this.tb_i2c_adr_B1.Location = new System.Drawing.Point(60, 200);
+            this.tb_i2c_adr_B1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_B1.Name = "tb_i2c_adr_B1";
+            // 
+            // tb_i2c_offset_B1
+            // 
+            this.tb_i2c_offset_B1.Location = new System.Drawing.Point(150, 200);
+            this.tb_i2c_offset_B1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_B1.Name = "tb_i2c_offset_B1";
+            // 
+            // tb_i2c_length_B1
+            // 
+            this.tb_i2c_length_B1.Location = new System.Drawing.Point(240, 200);
+            this.tb_i2c_length_B1.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_B1.Name = "tb_i2c_length_B1";
+            // 
+            // textbox_file_B1
+            // 
+            this.textbox_file_B1.Location = new System.Drawing.Point(330, 200);
+            this.textbox_file_B1.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B1.ReadOnly = true;
+            this.textbox_file_B1.Name = "textbox_file_B1";
+            // 
+            // button_file_B1
+            // 
+            this.button_file_B1.Location = new System.Drawing.Point(566, 199);
+            this.button_file_B1.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B1.Text = "...";
+            this.button_file_B1.UseVisualStyleBackColor = true;
+            this.button_file_B1.Name = "button_file_B1";
+            this.button_file_B1.Click += new System.EventHandler(this.button_file_B1_Click);
+            // 
+            // check_B_2
+            // 
+            this.check_B_2.Location = new System.Drawing.Point(6, 226);
+            this.check_B_2.Size = new System.Drawing.Size(50, 20);
+            this.check_B_2.Text = "B2";
+            this.check_B_2.UseVisualStyleBackColor = true;
+            this.check_B_2.Name = "check_B_2";
+            // 
+            // tb_i2c_adr_B2
+            // 
+            this.tb_i2c_adr_B2.Location = new System.Drawing.Point(60, 226);
+            this.tb_i2c_adr_B2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_B2.Name = "tb_i2c_adr_B2";
+            // 
+            // tb_i2c_offset_B2
+            // 
+            this.tb_i2c_offset_B2.Location = new System.Drawing.Point(150, 226);
+            this.tb_i2c_offset_B2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_B2.Name = "tb_i2c_offset_B2";
+            // 
+            // tb_i2c_length_B2
+            // 
+            this.tb_i2c_length_B2.Location = new System.Drawing.Point(240, 226);
+            this.tb_i2c_length_B2.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_B2.Name = "tb_i2c_length_B2";
+            // 
+            // textbox_file_B2
+            // 
+            this.textbox_file_B2.Location = new System.Drawing.Point(330, 226);
+            this.textbox_file_B2.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B2.ReadOnly = true;
+            this.textbox_file_B2.Name = "textbox_file_B2";
+            // 
+            // button_file_B2
+            // 
+            this.button_file_B2.Location = new System.Drawing.Point(566, 225);
+            this.button_file_B2.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B2.Text = "...";
+            this.button_file_B2.UseVisualStyleBackColor = true;
+            this.button_file_B2.Name = "button_file_B2";
+            this.button_file_B2.Click += new System.EventHandler(this.button_file_B2_Click);
+            // 
+            // check_B_3
+            // 
+            this.check_B_3.Location = new System.Drawing.Point(6, 252);
+            this.check_B_3.Size = new System.Drawing.Size(50, 20);
+            this.check_B_3.Text = "B3";
+            this.check_B_3.UseVisualStyleBackColor = true;
+            this.check_B_3.Name = "check_B_3";
+            // 
+            // tb_i2c_adr_B3
+            // 
+            this.tb_i2c_adr_B3.Location = new System.Drawing.Point(60, 252);
+            this.tb_i2c_adr_B3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_B3.Name = "tb_i2c_adr_B3";
+            // 
+            // tb_i2c_offset_B3
+            // 
+            this.tb_i2c_offset_B3.Location = new System.Drawing.Point(150, 252);
+            this.tb_i2c_offset_B3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_B3.Name = "tb_i2c_offset_B3";
+            // 
+            // tb_i2c_length_B3
+            // 
+            this.tb_i2c_length_B3.Location = new System.Drawing.Point(240, 252);
+            this.tb_i2c_length_B3.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_B3.Name = "tb_i2c_length_B3";
+            // 
+            // textbox_file_B3
+            // 
+            this.textbox_file_B3.Location = new System.Drawing.Point(330, 252);
+            this.textbox_file_B3.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B3.ReadOnly = true;
+            this.textbox_file_B3.Name = "textbox_file_B3";
+            // 
+            // button_file_B3
+            // 
+            this.button_file_B3.Location = new System.Drawing.Point(566, 251);
+            this.button_file_B3.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B3.Text = "...";
+            this.button_file_B3.UseVisualStyleBackColor = true;
+            this.button_file_B3.Name = "button_file_B3";
+            this.button_file_B3.Click += new System.EventHandler(this.button_file_B3_Click);
+            // 
+            // check_B_4
+            // 
+            this.check_B_4.Location = new System.Drawing.Point(6, 278);
+            this.check_B_4.Size = new System.Drawing.Size(50, 20);
+            this.check_B_4.Text = "B4";
+            this.check_B_4.UseVisualStyleBackColor = true;
+            this.check_B_4.Name = "check_B_4";
+            // 
+            // tb_i2c_adr_B4
+            // 
+            this.tb_i2c_adr_B4.Location = new System.Drawing.Point(60, 278);
+            this.tb_i2c_adr_B4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_adr_B4.Name = "tb_i2c_adr_B4";
+            // 
+            // tb_i2c_offset_B4
+            // 
+            this.tb_i2c_offset_B4.Location = new System.Drawing.Point(150, 278);
+            this.tb_i2c_offset_B4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_offset_B4.Name = "tb_i2c_offset_B4";
+            // 
+            // tb_i2c_length_B4
+            // 
+            this.tb_i2c_length_B4.Location = new System.Drawing.Point(240, 278);
+            this.tb_i2c_length_B4.Size = new System.Drawing.Size(86, 20);
+            this.tb_i2c_length_B4.Name = "tb_i2c_length_B4";
+            // 
+            // textbox_file_B4
+            // 
+            this.textbox_file_B4.Location = new System.Drawing.Point(330, 278);
+            this.textbox_file_B4.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B4.ReadOnly = true;
+            this.textbox_file_B4.Name = "textbox_file_B4";
+            // 
+            // button_file_B4
+            // 
+            this.button_file_B4.Location = new System.Drawing.Point(566, 277);
+            this.button_file_B4.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B4.Text = "...";
+            this.button_file_B4.UseVisualStyleBackColor = true;
+            this.button_file_B4.Name = "button_file_B4";
+            this.button_file_B4.Click += new System.EventHandler(this.button_file_B4_Click);
+            // 
+            // panel_read_write
+            // 
+            this.panel_read_write.Controls.Add(this.radio_read);
+            this.panel_read_write.Controls.Add(this.radio_write);
+            this.panel_read_write.Location = new System.Drawing.Point(6, 314);
+            this.panel_read_write.Size = new System.Drawing.Size(300, 40);
+            this.panel_read_write.Name = "panel_read_write";
+            // 
+            // radio_read
+            // 
+            this.radio_read.Location = new System.Drawing.Point(6, 10);
+            this.radio_read.Size = new System.Drawing.Size(130, 20);
+            this.radio_read.Text = "-";
+            this.radio_read.UseVisualStyleBackColor = true;
+            this.radio_read.Name = "radio_read";
+            this.radio_read.CheckedChanged += new System.EventHandler(this.radio_read_CheckedChanged);
+            // 
+            // radio_write
+            // 
+            this.radio_write.Location = new System.Drawing.Point(150, 10);
+            this.radio_write.Size = new System.Drawing.Size(130, 20);
+            this.radio_write.Checked = true;
+            this.radio_write.Text = "-";
+            this.radio_write.UseVisualStyleBackColor = true;
+            this.radio_write.Name = "radio_write";
+            this.radio_write.CheckedChanged += new System.EventHandler(this.radio_write_CheckedChanged);
+            // 
+            // button_read_write_manual
+            // 
+            this.button_read_write_manual.Location = new System.Drawing.Point(320, 314);
+            this.button_read_write_manual.Size = new System.Drawing.Size(296, 40);
+            this.button_read_write_manual.Text = "-";
+            this.button_read_write_manual.UseVisualStyleBackColor = true;
+            this.button_read_write_manual.Name = "button_read_write_manual";
+            this.button_read_write_manual.Click += new System.EventHandler(this.button_read_write_manual_Click);
+            // 
+            // tabPage_info
+            // 
+            this.tabPage_info.Controls.Add(this.label_info_mode);
+            this.tabPage_info.Controls.Add(this.textBox_inf);
+            this.tabPage_info.Controls.Add(this.state_info);
+            this.tabPage_info.Text = "-";
+            this.tabPage_info.UseVisualStyleBackColor = true;
+            this.tabPage_info.Name = "tabPage_info";
+            // 
+            // label_info_mode
+            // 
+            this.label_info_mode.Location = new System.Drawing.Point(10, 10);
+            this.label_info_mode.Size = new System.Drawing.Size(600, 18);
+            this.label_info_mode.Text = "-";
+            this.label_info_mode.Name = "label_info_mode";
+            // 
+            // textBox_inf
+            // 
+            this.textBox_inf.Location = new System.Drawing.Point(6, 6);
+            this.textBox_inf.Multiline = true;
+            this.textBox_inf.ReadOnly = true;
+            this.textBox_inf.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBox_inf.Size = new System.Drawing.Size(616, 400);
+            this.textBox_inf.Name = "textBox_inf";
+            // 
+            // state_info
+            // 
+            this.state_info.Controls.Add(this.label_t_COM);
+            this.state_info.Controls.Add(this.label_t_State);
+            this.state_info.Controls.Add(this.label_t_watchdog);
+            this.state_info.Controls.Add(this.label_COM_int);
+            this.state_info.Controls.Add(this.label_COM_send);
+            this.state_info.Controls.Add(this.label_COM_read);
+            this.state_info.Controls.Add(this.label_com_thread);
+            this.state_info.Controls.Add(this.label_save_thread);
+            this.state_info.Controls.Add(this.label_XC167);
+            this.state_info.Controls.Add(this.label_XC167_boot);
+            this.state_info.Controls.Add(this.label_XC167_Read_Write);
+            this.state_info.Controls.Add(this.label_channel);
+            this.state_info.Controls.Add(this.label_run_process);
+            this.state_info.Controls.Add(this.label_wait_process);
+            this.state_info.Location = new System.Drawing.Point(6, 412);
+            this.state_info.Size = new System.Drawing.Size(616, 100);
+            this.state_info.Name = "state_info";
+            // 
+            // label_t_COM
+            // 
+            this.label_t_COM.Location = new System.Drawing.Point(6, 6);
+            this.label_t_COM.Size = new System.Drawing.Size(148, 18);
+            this.label_t_COM.Text = "Timer COM";
+            this.label_t_COM.ForeColor = System.Drawing.Color.Silver;
+            this.label_t_COM.Name = "label_t_COM";
+            // 
+            // label_t_State
+            // 
+            this.label_t_State.Location = new System.Drawing.Point(158, 6);
+            this.label_t_State.Size = new System.Drawing.Size(148, 18);
+            this.label_t_State.Text = "Timer state";
+            this.label_t_State.ForeColor = System.Drawing.Color.Silver;
+            this.label_t_State.Name = "label_t_State";
+            // 
+            // label_t_watchdog
+            // 
+            this.label_t_watchdog.Location = new System.Drawing.Point(310, 6);
+            this.label_t_watchdog.Size = new System.Drawing.Size(148, 18);
+            this.label_t_watchdog.Text = "Watchdog";
+            this.label_t_watchdog.ForeColor = System.Drawing.Color.Silver;
+            this.label_t_watchdog.Name = "label_t_watchdog";
+            // 
+            // label_COM_int
+            // 
+            this.label_COM_int.Location = new System.Drawing.Point(462, 6);
+            this.label_COM_int.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_int.Text = "COM interval";
+            this.label_COM_int.ForeColor = System.Drawing.Color.Silver;
+            this.label_COM_int.Name = "label_COM_int";
+            // 
+            // label_COM_send
+            // 
+            this.label_COM_send.Location = new System.Drawing.Point(6, 28);
+            this.label_COM_send.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_send.Text = "COM send";
+            this.label_COM_send.ForeColor = System.Drawing.Color.Silver;
+            this.label_COM_send.Name = "label_COM_send";
+            // 
+            // label_COM_read
+            // 
+            this.label_COM_read.Location = new System.Drawing.Point(158, 28);
+            this.label_COM_read.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_read.Text = "COM read";
+            this.label_COM_read.ForeColor = System.Drawing.Color.Silver;
+            this.label_COM_read.Name = "label_COM_read";
+            // 
+            // label_com_thread
+            // 
+            this.label_com_thread.Location = new System.Drawing.Point(310, 28);
+            this.label_com_thread.Size = new System.Drawing.Size(148, 18);
+            this.label_com_thread.Text = "COM thread";
+            this.label_com_thread.ForeColor = System.Drawing.Color.Silver;
+            this.label_com_thread.Name = "label_com_thread";
+            // 
+            // label_save_thread
+            // 
+            this.label_save_thread.Location = new System.Drawing.Point(462, 28);
+            this.label_save_thread.Size = new System.Drawing.Size(148, 18);
+            this.label_save_thread.Text = "Save thread";
+            this.label_save_thread.ForeColor = System.Drawing.Color.Silver;
+            this.label_save_thread.Name = "label_save_thread";
+            // 
+            // label_XC167
+            // 
+            this.label_XC167.Location = new System.Drawing.Point(6, 50);
+            this.label_XC167.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167.Text = "XC167";
+            this.label_XC167.ForeColor = System.Drawing.Color.Silver;
+            this.label_XC167.Name = "label_XC167";
+            // 
+            // label_XC167_boot
+            // 
+            this.label_XC167_boot.Location = new System.Drawing.Point(158, 50);
+            this.label_XC167_boot.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167_boot.Text = "Bootstrap";
+            this.label_XC167_boot.ForeColor = System.Drawing.Color.Silver;
+            this.label_XC167_boot.Name = "label_XC167_boot";
+            // 
+            // label_XC167_Read_Write
+            // 
+            this.label_XC167_Read_Write.Location = new System.Drawing.Point(310, 50);
+            this.label_XC167_Read_Write.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167_Read_Write.Text = "Read/write code";
+            this.label_XC167_Read_Write.ForeColor = System.Drawing.Color.Silver;
+            this.label_XC167_Read_Write.Name = "label_XC167_Read_Write";
+            // 
+            // label_channel
+            // 
+            this.label_channel.Location = new System.Drawing.Point(462, 50);
+            this.label_channel.Size = new System.Drawing.Size(148, 18);
+            this.label_channel.Text = "Channel: -";
+            this.label_channel.ForeColor = System.Drawing.Color.Silver;
+            this.label_channel.Name = "label_channel";
+            // 
+            // label_run_process
+            // 
+            this.label_run_process.Location = new System.Drawing.Point(6, 72);
+            this.label_run_process.Size = new System.Drawing.Size(148, 18);
+            this.label_run_process.Text = "Run process";
+            this.label_run_process.ForeColor = System.Drawing.Color.Silver;
+            this.label_run_process.Name = "label_run_process";
+            // 
+            // label_wait_process
+            // 
+            this.label_wait_process.Location = new System.Drawing.Point(158, 72);
+            this.label_wait_process.Size = new System.Drawing.Size(148, 18);
+            this.label_wait_process.Text = "Wait process";
+            this.label_wait_process.ForeColor = System.Drawing.Color.Silver;
+            this.label_wait_process.Name = "label_wait_process";
+            // 
+            // tabPage_VZ
+            // 
+            this.tabPage_VZ.Controls.Add(this.panel_main);
+            this.tabPage_VZ.Controls.Add(this.tabControl_action);
+            this.tabPage_VZ.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_VZ.Text = "Konfigurátor";
+            this.tabPage_VZ.UseVisualStyleBackColor = true;
+            this.tabPage_VZ.Name = "tabPage_VZ";
+            // 
+            // panel_login
+            // 
+            this.panel_login.Controls.Add(this.label_log_in);
+            this.panel_login.Controls.Add(this.label_licence_file);
+            this.panel_login.Controls.Add(this.textBox_licence_path);
+            this.panel_login.Controls.Add(this.button_select_licence);
+            this.panel_login.Controls.Add(this.label_password);
+            this.panel_login.Controls.Add(this.textBox_password);
+            this.panel_login.Controls.Add(this.button_login_ok);
+            this.panel_login.Controls.Add(this.button_login_cancel);
+            this.panel_login.Location = new System.Drawing.Point(6, 30);
+            this.panel_login.Size = new System.Drawing.Size(988, 567);
+            this.panel_login.BackColor = System.Drawing.SystemColors.Control;
+            this.panel_login.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_login.Visible = false;
+            this.panel_login.Name = "panel_login";
+            // 
+            // label_log_in
+            // 
+            this.label_log_in.Location = new System.Drawing.Point(300, 110);
+            this.label_log_in.Size = new System.Drawing.Size(400, 18);
+            this.label_log_in.Text = "-";
+            this.label_log_in.Name = "label_log_in";
+            // 
+            // label_licence_file
+            // 
+            this.label_licence_file.Location = new System.Drawing.Point(300, 150);
+            this.label_licence_file.Size = new System.Drawing.Size(400, 18);
+            this.label_licence_file.Text = "-";
+            this.label_licence_file.Name = "label_licence_file";
+            // 
+            // textBox_licence_path
+            // 
+            this.textBox_licence_path.Location = new System.Drawing.Point(300, 170);
+            this.textBox_licence_path.Size = new System.Drawing.Size(300, 20);
+            this.textBox_licence_path.ReadOnly = true;
+            this.textBox_licence_path.Name = "textBox_licence_path";
+            // 
+            // button_select_licence
+            // 
+            this.button_select_licence.Location = new System.Drawing.Point(606, 169);
+            this.button_select_licence.Size = new System.Drawing.Size(94, 22);
+            this.button_select_licence.Text = "-";
+            this.button_select_licence.UseVisualStyleBackColor = true;
+            this.button_select_licence.Name = "button_select_licence";
+            this.button_select_licence.Click += new System.EventHandler(this.button_select_licence_Click);
+            // 
+            // label_password
+            // 
+            this.label_password.Location = new System.Drawing.Point(300, 205);
+            this.label_password.Size = new System.Drawing.Size(400, 18);
+            this.label_password.Text = "-";
+            this.label_password.Name = "label_password";
+            // 
+            // textBox_password
+            // 
+            this.textBox_password.Location = new System.Drawing.Point(300, 225);
+            this.textBox_password.Size = new System.Drawing.Size(200, 20);
+            this.textBox_password.PasswordChar = '*';
+            this.textBox_password.Name = "textBox_password";
+            // 
+            // button_login_ok
+            // 
+            this.button_login_ok.Location = new System.Drawing.Point(300, 265);
+            this.button_login_ok.Size = new System.Drawing.Size(120, 30);
+            this.button_login_ok.Text = "-";
+            this.button_login_ok.UseVisualStyleBackColor = true;
+            this.button_login_ok.Name = "button_login_ok";
+            this.button_login_ok.Click += new System.EventHandler(this.button_login_ok_Click);
+            // 
+            // button_login_cancel
+            // 
+            this.button_login_cancel.Location = new System.Drawing.Point(430, 265);
+            this.button_login_cancel.Size = new System.Drawing.Size(120, 30);
+            this.button_login_cancel.Text = "-";
+            this.button_login_cancel.UseVisualStyleBackColor = true;
+            this.button_login_cancel.Name = "button_login_cancel";
+            this.button_login_cancel.Click += new System.EventHandler(this.button_login_cancel_Click);
+            // 
+            // panel_change_password
+            // 
+            this.panel_change_password.Controls.Add(this.label_old_password);
+            this.panel_change_password.Controls.Add(this.textBox_old_password);
+            this.panel_change_password.Controls.Add(this.label_new_password);
+            this.panel_change_password.Controls.Add(this.textBox_new_password);
+            this.panel_change_password.Controls.Add(this.label_confirmation);
+            this.panel_change_password.Controls.Add(this.textBox_confirmation);
+            this.panel_change_password.Controls.Add(this.button_change_ok);
+            this.panel_change_password.Controls.Add(this.button_change_cancel);
+            this.panel_change_password.Location = new System.Drawing.Point(6, 30);
+            this.panel_change_password.Size = new System.Drawing.Size(988, 567);
+            this.panel_change_password.BackColor = System.Drawing.SystemColors.Control;
+            this.panel_change_password.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_change_password.Visible = false;
+            this.panel_change_password.Name = "panel_change_password";
+            // 
+            // label_old_password
+            // 
+            this.label_old_password.Location = new System.Drawing.Point(300, 110);
+            this.label_old_password.Size = new System.Drawing.Size(400, 18);
+            this.label_old_password.Text = "-";
+            this.label_old_password.Name = "label_old_password";
+            // 
+            // textBox_old_password
+            // 
+            this.textBox_old_password.Location = new System.Drawing.Point(300, 130);
+            this.textBox_old_password.Size = new System.Drawing.Size(200, 20);
+            this.textBox_old_password.PasswordChar = '*';
+            this.textBox_old_password.Name = "textBox_old_password";
+            // 
+            // label_new_password
+            // 
+            this.label_new_password.Location = new System.Drawing.Point(300, 160);
+            this.label_new_password.Size = new System.Drawing.Size(400, 18);
+            this.label_new_password.Text = "-";
+            this.label_new_password.Name = "label_new_password";
+            // 
+            // textBox_new_password
+            // 
+            this.textBox_new_password.Location = new System.Drawing.Point(300, 180);
+            this.textBox_new_password.Size = new System.Drawing.Size(200, 20);
+            this.textBox_new_password.PasswordChar = '*';
+            this.textBox_new_password.Name = "textBox_new_password";
+            // 
+            // label_confirmation
+            // 
+            this.label_confirmation.Location = new System.Drawing.Point(300, 210);
+            this.label_confirmation.Size = new System.Drawing.Size(400, 18);
+            this.label_confirmation.Text = "-";
+            this.label_confirmation.Name = "label_confirmation";
+            // 
+            // textBox_confirmation
+            // 
+            this.textBox_confirmation.Location = new System.Drawing.Point(300, 230);
+            this.textBox_confirmation.Size = new System.Drawing.Size(200, 20);
+            this.textBox_confirmation.PasswordChar = '*';
+            this.textBox_confirmation.Name = "textBox_confirmation";
+            // 
+            // button_change_ok
+            // 
+            this.button_change_ok.Location = new System.Drawing.Point(300, 270);
+            this.button_change_ok.Size = new System.Drawing.Size(120, 30);
+            this.button_change_ok.Text = "-";
+            this.button_change_ok.UseVisualStyleBackColor = true;
+            this.button_change_ok.Name = "button_change_ok";
+            this.button_change_ok.Click += new System.EventHandler(this.button_change_ok_Click);
+            // 
+            // button_change_cancel
+            // 
+            this.button_change_cancel.Location = new System.Drawing.Point(430, 270);
+            this.button_change_cancel.Size = new System.Drawing.Size(120, 30);
+            this.button_change_cancel.Text = "-";
+            this.button_change_cancel.UseVisualStyleBackColor = true;
+            this.button_change_cancel.Name = "button_change_cancel";
+            this.button_change_cancel.Click += new System.EventHandler(this.button_change_cancel_Click);
+            // 
+            // panel_user_information
+            // 
+            this.panel_user_information.Controls.Add(this.label_user_information);
+            this.panel_user_information.Controls.Add(this.button_user_information_ok);
+            this.panel_user_information.Location = new System.Drawing.Point(6, 30);
+            this.panel_user_information.Size = new System.Drawing.Size(988, 567);
+            this.panel_user_information.BackColor = System.Drawing.SystemColors.Control;
+            this.panel_user_information.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_user_information.Visible = false;
+            this.panel_user_information.Name = "panel_user_information";
+            // 
+            // label_user_information
+            // 
+            this.label_user_information.Location = new System.Drawing.Point(300, 110);
+            this.label_user_information.Size = new System.Drawing.Size(500, 200);
+            this.label_user_information.Text = "-";
+            this.label_user_information.Name = "label_user_information";
+            // 
+            // button_user_information_ok
+            // 
+            this.button_user_information_ok.Location = new System.Drawing.Point(300, 320);
+            this.button_user_information_ok.Size = new System.Drawing.Size(120, 30);
+            this.button_user_information_ok.Text = "-";
+            this.button_user_information_ok.UseVisualStyleBackColor = true;
+            this.button_user_information_ok.Name = "button_user_information_ok";
+            this.button_user_information_ok.Click += new System.EventHandler(this.button_user_information_ok_Click);
+            // 
+            // statusStrip_main
+            // 
+            this.statusStrip_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StatusLabel1,
+            this.StatusLabel2,
+            this.StatusLabel3,
+            this.StatusBar,
+            this.StatusLabel4});
+            this.statusStrip_main.Name = "statusStrip_main";
+            // 
+            // StatusLabel1
+            // 
+            this.StatusLabel1.Text = "-";
+            this.StatusLabel1.Name = "StatusLabel1";
+            // 
+            // StatusLabel2
+            // 
+            this.StatusLabel2.Text = "-";
+            this.StatusLabel2.Name = "StatusLabel2";
+            // 
+            // StatusLabel3
+            // 
+            this.StatusLabel3.Spring = true;
+            this.StatusLabel3.Text = "-";
+            this.StatusLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.StatusLabel3.Name = "StatusLabel3";
+            // 
+            // StatusBar
+            // 
+            this.StatusBar.Size = new System.Drawing.Size(150, 16);
+            this.StatusBar.Maximum = 8;
+            this.StatusBar.Name = "StatusBar";
+            // 
+            // StatusLabel4
+            // 
+            this.StatusLabel4.Text = "-";
+            this.StatusLabel4.Name = "StatusLabel4";
+            // 
+            // menuStrip_main
+            // 
+            this.menuStrip_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_1,
+            this.menu_2,
+            this.menu_3,
+            this.menu_4,
+            this.menu_5});
+            this.menuStrip_main.Name = "menuStrip_main";
+            // 
+            // menu_1
+            // 
+            this.menu_1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_1_1});
+            this.menu_1.Text = "-";
+            this.menu_1.Name = "menu_1";
+            // 
+            // menu_1_1
+            // 
+            this.menu_1_1.Text = "-";
+            this.menu_1_1.Name = "menu_1_1";
+            this.menu_1_1.Click += new System.EventHandler(this.menu_1_1_Click);
+            // 
+            // menu_2
+            // 
+            this.menu_2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_2_1,
+            this.menu_2_2,
+            this.menu_2_3});
+            this.menu_2.Text = "-";
+            this.menu_2.Name = "menu_2";
+            // 
+            // menu_2_1
+            // 
+            this.menu_2_1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu2_1_1,
+            this.menu2_1_2,
+            this.menu2_1_3,
+            this.menu2_1_4,
+            this.menu2_1_5});
+            this.menu_2_1.Text = "-";
+            this.menu_2_1.Name = "menu_2_1";
+            // 
+            // menu2_1_1
+            // 
+            this.menu2_1_1.Text = "Čeština";
+            this.menu2_1_1.Name = "menu2_1_1";
+            this.menu2_1_1.Click += new System.EventHandler(this.menu2_1_1_Click);
+            // 
+            // menu2_1_2
+            // 
+            this.menu2_1_2.Text = "English";
+            this.menu2_1_2.Name = "menu2_1_2";
+            this.menu2_1_2.Click += new System.EventHandler(this.menu2_1_2_Click);
+            // 
+            // menu2_1_3
+            // 
+            this.menu2_1_3.Text = "Polski";
+            this.menu2_1_3.Name = "menu2_1_3";
+            this.menu2_1_3.Click += new System.EventHandler(this.menu2_1_3_Click);
+            // 
+            // menu2_1_4
+            // 
+            this.menu2_1_4.Text = "Deutsch";
+            this.menu2_1_4.Name = "menu2_1_4";
+            this.menu2_1_4.Click += new System.EventHandler(this.menu2_1_4_Click);
+            // 
+            // menu2_1_5
+            // 
+            this.menu2_1_5.Text = "Magyar";
+            this.menu2_1_5.Name = "menu2_1_5";
+            this.menu2_1_5.Click += new System.EventHandler(this.menu2_1_5_Click);
+            // 
+            // menu_2_2
+            // 
+            this.menu_2_2.Text = "-";
+            this.menu_2_2.Name = "menu_2_2";
+            this.menu_2_2.Click += new System.EventHandler(this.menu_2_2_Click);
+            // 
+            // menu_2_3
+            // 
+            this.menu_2_3.Text = "-";
+            this.menu_2_3.Name = "menu_2_3";
+            this.menu_2_3.Click += new System.EventHandler(this.menu_2_3_Click);
+            // 
+            // menu_3
+            // 
+            this.menu_3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_3_1,
+            this.menu_3_2});
+            this.menu_3.Text = "-";
+            this.menu_3.Name = "menu_3";
+            // 
+            // menu_3_1
+            // 
+            this.menu_3_1.Text = "-";
+            this.menu_3_1.Name = "menu_3_1";
+            this.menu_3_1.Click += new System.EventHandler(this.menu_3_1_Click);
+            // 
+            // menu_3_2
+            // 
+            this.menu_3_2.Text = "-";
+            this.menu_3_2.Name = "menu_3_2";
+            this.menu_3_2.Click += new System.EventHandler(this.menu_3_2_Click);
+            // 
+            // menu_4
+            // 
+            this.menu_4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_4_1});
+            this.menu_4.Text = "-";
+            this.menu_4.Name = "menu_4";
+            // 
+            // menu_4_1
+            // 
+            this.menu_4_1.Text = "-";
+            this.menu_4_1.Name = "menu_4_1";
+            this.menu_4_1.Click += new System.EventHandler(this.menu_4_1_Click);
+            // 
+            // menu_5
+            // 
+            this.menu_5.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_5_1,
+            this.menu_5_2});
+            this.menu_5.Text = "-";
+            this.menu_5.Name = "menu_5";
+            // 
+            // menu_5_1
+            // 
+            this.menu_5_1.Text = "-";
+            this.menu_5_1.Name = "menu_5_1";
+            this.menu_5_1.Click += new System.EventHandler(this.menu_5_1_Click);
+            // 
+            // menu_5_2
+            // 
+            this.menu_5_2.Text = "-";
+            this.menu_5_2.Name = "menu_5_2";
+            this.menu_5_2.Click += new System.EventHandler(this.menu_5_2_Click);
+            // 
+            // state_timer
+            // 
+            this.state_timer.Interval = 100;
+            this.state_timer.Tick += new System.EventHandler(this.state_timer_Tick);
+            // 
+            // timer_receive_serial_port
+            // 
+            this.timer_receive_serial_port.Interval = 50;
+            this.timer_receive_serial_port.Tick += new System.EventHandler(this.timer_receive_serial_port_Tick);
+            // 
+            // timer_watchdog
+            // 
+            this.timer_watchdog.Interval = 10000;
+            this.timer_watchdog.Tick += new System.EventHandler(this.timer_watchdog_Tick);
+            // 
+            // imageList_panel
+            // 
+            this.imageList_panel.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageList_panel.ImageSize = new System.Drawing.Size(64, 64);
+            this.imageList_panel.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList_panel.Images.Add(global::WindowsFormsApplication1.Properties.Resources.logo_konfigurator);
+            this.imageList_panel.Images.Add(global::WindowsFormsApplication1.Properties.Resources.Drak_OK);
+            // 
             // Form_VZ
             // 
             this.AcceptButton = this.okButton;
@@ -1340,18 +2685,25 @@ namespace WindowsFormsApplication1
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
             this.BackgroundImage = global::WindowsFormsApplication1.Properties.Resources.konfigurator;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Tile;
-            this.ClientSize = new System.Drawing.Size(789, 580);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.backgroudPictureBox3);
             this.Controls.Add(this.backgroudPictureBox2);
             this.Controls.Add(this.backgroundPictureBox1);
             this.Controls.Add(this.Panel4);
+            this.Controls.Add(this.panel_login);
+            this.Controls.Add(this.panel_change_password);
+            this.Controls.Add(this.panel_user_information);
             this.Controls.Add(this.MainMenu1);
+            this.Controls.Add(this.statusStrip_main);
+            this.Controls.Add(this.menuStrip_main);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.MainMenuStrip = this.MainMenu1;
             this.Name = "Form_VZ";
             this.Text = "VZ Configurator 1.05.05.06";
+            this.KeyPreview = true;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_VZ_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_VZ_KeyDown);
             this.Load += new System.EventHandler(this.Form_VZ_Load);
             this.mainTabControl.ResumeLayout(false);
             this.konTab.ResumeLayout(false);
@@ -1471,5 +2823,158 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.PictureBox backgroundPictureBox1;
         private System.Windows.Forms.PictureBox backgroudPictureBox2;
         private System.Windows.Forms.PictureBox backgroudPictureBox3;
+        public System.Windows.Forms.Panel panel_main;
+        public System.Windows.Forms.Label label_choose_item;
+        public System.Windows.Forms.ListBox listBox_select;
+        public System.Windows.Forms.Label label_our_select;
+        public System.Windows.Forms.TextBox textBox_user_choice;
+        public System.Windows.Forms.Button button_prev;
+        public System.Windows.Forms.Button button_next;
+        public System.Windows.Forms.Button button_new_choose;
+        public System.Windows.Forms.Button button_read_write_automatic;
+        public System.Windows.Forms.Label label_version_main;
+        public System.Windows.Forms.TabControl tabControl_action;
+        public System.Windows.Forms.TabPage tabPage_automatic;
+        public System.Windows.Forms.PictureBox pictureBox_panel_CALDANIA_1;
+        public System.Windows.Forms.PictureBox pictureBox_panel_CALDANIA_2;
+        public System.Windows.Forms.TabPage tabPage_manual;
+        public System.Windows.Forms.Label label_manual_mode;
+        public System.Windows.Forms.Panel panel_manually_mode;
+        public System.Windows.Forms.Label label_channel_A;
+        public System.Windows.Forms.Label label_adrA;
+        public System.Windows.Forms.Label label_offsetA;
+        public System.Windows.Forms.Label label_lenA;
+        public System.Windows.Forms.Label label_fileA;
+        public System.Windows.Forms.CheckBox check_A_1;
+        public System.Windows.Forms.TextBox tb_i2c_adr_A1;
+        public System.Windows.Forms.TextBox tb_i2c_offset_A1;
+        public System.Windows.Forms.TextBox tb_i2c_length_A1;
+        public System.Windows.Forms.TextBox textbox_file_A1;
+        public System.Windows.Forms.Button button_file_A1;
+        public System.Windows.Forms.CheckBox check_A_2;
+        public System.Windows.Forms.TextBox tb_i2c_adr_A2;
+        public System.Windows.Forms.TextBox tb_i2c_offset_A2;
+        public System.Windows.Forms.TextBox tb_i2c_length_A2;
+        public System.Windows.Forms.TextBox textbox_file_A2;
+        public System.Windows.Forms.Button button_file_A2;
+        public System.Windows.Forms.CheckBox check_A_3;
+        public System.Windows.Forms.TextBox tb_i2c_adr_A3;
+        public System.Windows.Forms.TextBox tb_i2c_offset_A3;
+        public System.Windows.Forms.TextBox tb_i2c_length_A3;
+        public System.Windows.Forms.TextBox textbox_file_A3;
+        public System.Windows.Forms.Button button_file_A3;
+        public System.Windows.Forms.CheckBox check_A_4;
+        public System.Windows.Forms.TextBox tb_i2c_adr_A4;
+        public System.Windows.Forms.TextBox tb_i2c_offset_A4;
+        public System.Windows.Forms.TextBox tb_i2c_length_A4;
+        public System.Windows.Forms.TextBox textbox_file_A4;
+        public System.Windows.Forms.Button button_file_A4;
+        public System.Windows.Forms.Label label_channel_B;
+        public System.Windows.Forms.Label label_adrB;
+        public System.Windows.Forms.Label label_offsetB;
+        public System.Windows.Forms.Label label_lenB;
+        public System.Windows.Forms.Label label_fileB;
+        public System.Windows.Forms.CheckBox check_B_1;
+        public System.Windows.Forms.TextBox tb_i2c_adr_B1;
+        public System.Windows.Forms.TextBox tb_i2c_offset_B1;
+        public System.Windows.Forms.TextBox tb_i2c_length_B1;
+        public System.Windows.Forms.TextBox textbox_file_B1;
+        public System.Windows.Forms.Button button_file_B1;
+        public System.Windows.Forms.CheckBox check_B_2;
+        public System.Windows.Forms.TextBox tb_i2c_adr_B2;
+        public System.Windows.Forms.TextBox tb_i2c_offset_B2;
+        public System.Windows.Forms.TextBox tb_i2c_length_B2;
+        public System.Windows.Forms.TextBox textbox_file_B2;
+        public System.Windows.Forms.Button button_file_B2;
+        public System.Windows.Forms.CheckBox check_B_3;
+        public System.Windows.Forms.TextBox tb_i2c_adr_B3;
+        public System.Windows.Forms.TextBox tb_i2c_offset_B3;
+        public System.Windows.Forms.TextBox tb_i2c_length_B3;
+        public System.Windows.Forms.TextBox textbox_file_B3;
+        public System.Windows.Forms.Button button_file_B3;
+        public System.Windows.Forms.CheckBox check_B_4;
+        public System.Windows.Forms.TextBox tb_i2c_adr_B4;
+        public System.Windows.Forms.TextBox tb_i2c_offset_B4;
+        public System.Windows.Forms.TextBox tb_i2c_length_B4;
+        public System.Windows.Forms.TextBox textbox_file_B4;
+        public System.Windows.Forms.Button button_file_B4;
+        public System.Windows.Forms.Panel panel_read_write;
+        public System.Windows.Forms.RadioButton radio_read;
+        public System.Windows.Forms.RadioButton radio_write;
+        public System.Windows.Forms.Button button_read_write_manual;
+        public System.Windows.Forms.TabPage tabPage_info;
+        public System.Windows.Forms.Label label_info_mode;
+        public System.Windows.Forms.TextBox textBox_inf;
+        public System.Windows.Forms.Panel state_info;
+        public System.Windows.Forms.Label label_t_COM;
+        public System.Windows.Forms.Label label_t_State;
+        public System.Windows.Forms.Label label_t_watchdog;
+        public System.Windows.Forms.Label label_COM_int;
+        public System.Windows.Forms.Label label_COM_send;
+        public System.Windows.Forms.Label label_COM_read;
+        public System.Windows.Forms.Label label_com_thread;
+        public System.Windows.Forms.Label label_save_thread;
+        public System.Windows.Forms.Label label_XC167;
+        public System.Windows.Forms.Label label_XC167_boot;
+        public System.Windows.Forms.Label label_XC167_Read_Write;
+        public System.Windows.Forms.Label label_channel;
+        public System.Windows.Forms.Label label_run_process;
+        public System.Windows.Forms.Label label_wait_process;
+        public System.Windows.Forms.TabPage tabPage_VZ;
+        public System.Windows.Forms.Panel panel_login;
+        public System.Windows.Forms.Label label_log_in;
+        public System.Windows.Forms.Label label_licence_file;
+        public System.Windows.Forms.TextBox textBox_licence_path;
+        public System.Windows.Forms.Button button_select_licence;
+        public System.Windows.Forms.Label label_password;
+        public System.Windows.Forms.TextBox textBox_password;
+        public System.Windows.Forms.Button button_login_ok;
+        public System.Windows.Forms.Button button_login_cancel;
+        public System.Windows.Forms.Panel panel_change_password;
+        public System.Windows.Forms.Label label_old_password;
+        public System.Windows.Forms.TextBox textBox_old_password;
+        public System.Windows.Forms.Label label_new_password;
+        public System.Windows.Forms.TextBox textBox_new_password;
+        public System.Windows.Forms.Label label_confirmation;
+        public System.Windows.Forms.TextBox textBox_confirmation;
+        public System.Windows.Forms.Button button_change_ok;
+        public System.Windows.Forms.Button button_change_cancel;
+        public System.Windows.Forms.Panel panel_user_information;
+        public System.Windows.Forms.Label label_user_information;
+        public System.Windows.Forms.Button button_user_information_ok;
+        public System.Windows.Forms.StatusStrip statusStrip_main;
+        public System.Windows.Forms.ToolStripStatusLabel StatusLabel1;
+        public System.Windows.Forms.ToolStripStatusLabel StatusLabel2;
+        public System.Windows.Forms.ToolStripStatusLabel StatusLabel3;
+        public System.Windows.Forms.ToolStripProgressBar StatusBar;
+        public System.Windows.Forms.ToolStripStatusLabel StatusLabel4;
+        public System.Windows.Forms.MenuStrip menuStrip_main;
+        public System.Windows.Forms.ToolStripMenuItem menu_1;
+        public System.Windows.Forms.ToolStripMenuItem menu_1_1;
+        public System.Windows.Forms.ToolStripMenuItem menu_2;
+        public System.Windows.Forms.ToolStripMenuItem menu_2_1;
+        public System.Windows.Forms.ToolStripMenuItem menu2_1_1;
+        public System.Windows.Forms.ToolStripMenuItem menu2_1_2;
+        public System.Windows.Forms.ToolStripMenuItem menu2_1_3;
+        public System.Windows.Forms.ToolStripMenuItem menu2_1_4;
+        public System.Windows.Forms.ToolStripMenuItem menu2_1_5;
+        public System.Windows.Forms.ToolStripMenuItem menu_2_2;
+        public System.Windows.Forms.ToolStripMenuItem menu_2_3;
+        public System.Windows.Forms.ToolStripMenuItem menu_3;
+        public System.Windows.Forms.ToolStripMenuItem menu_3_1;
+        public System.Windows.Forms.ToolStripMenuItem menu_3_2;
+        public System.Windows.Forms.ToolStripMenuItem menu_4;
+        public System.Windows.Forms.ToolStripMenuItem menu_4_1;
+        public System.Windows.Forms.ToolStripMenuItem menu_5;
+        public System.Windows.Forms.ToolStripMenuItem menu_5_1;
+        public System.Windows.Forms.ToolStripMenuItem menu_5_2;
+        public System.Windows.Forms.Timer state_timer;
+        public System.Windows.Forms.Timer timer_receive_serial_port;
+        public System.Windows.Forms.Timer timer_watchdog;
+        public System.IO.Ports.SerialPort serialPort;
+        public System.Windows.Forms.ImageList imageList_panel;
+        public System.Windows.Forms.OpenFileDialog open_licence_dialog;
+        public System.Windows.Forms.OpenFileDialog open_own_file_dialog;
+        public System.Windows.Forms.SaveFileDialog save_own_file_dialog;
     }
 }

@@ -874,10 +874,10 @@ namespace WindowsFormsApplication1
                     break;
             }
             // The automatic button always shows the write text. Only the manual button follows
-            // Cur_mode, showing the read text in TMode.READ and the write text in every other
+            // Cur_mode, showing the read text in mode_communication.READ and the write text in every other
             // mode.
             form_VZ.button_read_write_automatic.Text = text_write;
-            if (form_VZ.CurXC167.Cur_mode == TMode.READ)
+            if (form_VZ.CurXC167.Cur_mode == TXC167.mode_communication.READ)
             {
                 form_VZ.button_read_write_manual.Text   = text_read;
             }

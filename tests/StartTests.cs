@@ -1,0 +1,39 @@
+using WindowsFormsApplication1;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Start_loads_the_shipped_files_and_locks_the_form_before_login()
+        {
+            using (App app = new App())
+            {
+                Form_VZ form = app.Form;
+                Assert.Empty(app.Boxes.Texts);
+                Assert.Equal("Soubor", form.menu_1.Text);
+                Assert.Equal("Stav: čekání na zařízení", form.StatusLabel2.Text);
+                Assert.Equal("Akce: připojte zařízení", form.StatusLabel3.Text);
+                Assert.Equal(2, form.CurXML.count_device);
+                Assert.True(form.menu2_1_2.Available);
+                Assert.False(form.menu2_1_3.Available);
+                Assert.False(form.tabControl_action.Enabled);
+                Assert.False(form.panel_main.Enabled);
+                Assert.True(form.panel_login.Visible);
+            }
+        }
+
+        [Fact]
+        public void Catalogue_changed_after_its_hash_was_made_is_refused()
+        {
+            using (App app = new App())
+            {
+                app.Form.CurXML.BP_conf_file.SelectSingleNode("VZ_settings_file/All_settings/Device_1/Name").InnerText = "KBT controller 2";
+                Assert.False(app.Form.CurBin.Check_hash_code());
+                App.Pump(() => app.Boxes.Texts.Count > 0, 2000);
+                Assert.Equal(app.Form.CurLan.text_report_error21, Assert.Single(app.Boxes.Texts));
+            }
+        }
+    }
+}
