@@ -302,8 +302,8 @@ namespace WindowsFormsApplication1
                     form_VZ.CurXC167.action_status_index = 1;
                     
                     form_VZ.CurReport.Write_to_Info("COM Port was unawares switch off");
-                    // Cleared before the check below, so that check always takes the else branch
-                    // and error47 is shown.
+                    // Kept before clearing, so the message below tells whether the board was connected.
+                    bool was_connected = form_VZ.CurXC167.connected_with_XC167;
                     form_VZ.CurXC167.connected_with_XC167 = false;
                     form_VZ.CurGUI.disable_COM_timer();
                     new_byte_received = false;
@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
                     form_VZ.CurXC167.CurState = TXC167.State_communication.WAIT_TO_ACK;
                     form_VZ.CurGUI.enable_State_timer(1);
 
-                    if (form_VZ.CurXC167.connected_with_XC167 == true)
+                    if (was_connected == true)
                     { 
                         if (form_VZ.CurXC167.configuration_runs == true)
                         {
@@ -347,6 +347,7 @@ namespace WindowsFormsApplication1
                 form_VZ.CurXC167.action_status_index = 1;
                 
                 form_VZ.CurReport.Write_to_Info("COM Port was unawares switch off - catch");
+                bool was_connected = form_VZ.CurXC167.connected_with_XC167;
                 form_VZ.CurXC167.connected_with_XC167 = false;
                 form_VZ.CurGUI.disable_COM_timer();
                 new_byte_received = false;
@@ -360,7 +361,7 @@ namespace WindowsFormsApplication1
                 form_VZ.CurXC167.CurState = TXC167.State_communication.WAIT_TO_ACK;
                 form_VZ.CurGUI.enable_State_timer(1);
 
-                if (form_VZ.CurXC167.connected_with_XC167 == true)
+                if (was_connected == true)
                 {
                     if (form_VZ.CurXC167.configuration_runs == true)
                     {
