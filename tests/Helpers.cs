@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BoardStandIn;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -54,6 +55,42 @@ namespace WindowsFormsApplication1.Tests
             Form = new Form_VZ();
             Form.Show();
             Pump(() => false, 300);
+        }
+
+        //the state a successful CurBin.load_licence leaves; the licence file itself is the user's
+        public void Licence_in_memory(int protection, DateTime ending_date)
+        {
+            TBinary_file bin = Form.CurBin;
+            bin.licence_path_buff = Path.Combine(Data_folder, "user.azdlic");
+            bin.licence_identification_buff = "CALDANIA_licence_file_VZ_konfigurator";
+            bin.licence_name_buff = "Jana";
+            bin.licence_surname_buff = "Nováková";
+            bin.licence_company_buff = "Servis s.r.o.";
+            bin.licence_count_application_buff = 2;
+            bin.licence_application_buff[0] = "KBT";
+            bin.licence_application_buff[1] = "LSR";
+            bin.licence_protection_buff = protection;
+            bin.licence_password_buff = "heslo1";
+            bin.licence_date_buff = DateTime.Today.AddDays(-30).ToString("d");
+            bin.licence_ending_date_buff = ending_date.ToString("d");
+            bin.user_id_for_signature_buff = "USER_0042";
+            bin.correct_loaded_licence = true;
+        }
+
+        public void Log_in(string password)
+        {
+            Form.textBox_password.Text = password;
+            Form.button_login_ok.PerformClick();
+            Pump(() => false, 100);
+        }
+
+        //behind the licence, with the board stand-in connected
+        public void Log_in_and_connect(Board board, int protection)
+        {
+            Licence_in_memory(protection, DateTime.Today.AddDays(400));
+            Log_in("heslo1");
+            board.Plug();
+            Assert.True(Pump(() => Form.CurXC167.connected_with_XC167, 20000));
         }
 
         public static bool Pump(Func<bool> condition, int timeout_ms)
