@@ -1496,7 +1496,7 @@ namespace WindowsFormsApplication1
             this.panel_main.Controls.Add(this.button_new_choose);
             this.panel_main.Controls.Add(this.button_read_write_automatic);
             this.panel_main.Controls.Add(this.label_version_main);
-            this.panel_main.Location = new System.Drawing.Point(6, 6);
+            this.panel_main.Location = new System.Drawing.Point(62, 6);
             this.panel_main.Size = new System.Drawing.Size(330, 470);
             this.panel_main.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel_main.Name = "panel_main";
@@ -1578,8 +1578,8 @@ namespace WindowsFormsApplication1
             this.tabControl_action.Controls.Add(this.tabPage_automatic);
             this.tabControl_action.Controls.Add(this.tabPage_manual);
             this.tabControl_action.Controls.Add(this.tabPage_info);
-            this.tabControl_action.Location = new System.Drawing.Point(342, 6);
-            this.tabControl_action.Size = new System.Drawing.Size(636, 560);
+            this.tabControl_action.Location = new System.Drawing.Point(398, 270);
+            this.tabControl_action.Size = new System.Drawing.Size(586, 330);
             this.tabControl_action.SelectedIndex = 0;
             this.tabControl_action.Name = "tabControl_action";
             // 
@@ -1594,14 +1594,14 @@ namespace WindowsFormsApplication1
             // pictureBox_panel_CALDANIA_1
             // 
             this.pictureBox_panel_CALDANIA_1.Location = new System.Drawing.Point(10, 10);
-            this.pictureBox_panel_CALDANIA_1.Size = new System.Drawing.Size(300, 150);
+            this.pictureBox_panel_CALDANIA_1.Size = new System.Drawing.Size(270, 150);
             this.pictureBox_panel_CALDANIA_1.TabStop = false;
             this.pictureBox_panel_CALDANIA_1.Name = "pictureBox_panel_CALDANIA_1";
             // 
             // pictureBox_panel_CALDANIA_2
             // 
-            this.pictureBox_panel_CALDANIA_2.Location = new System.Drawing.Point(318, 10);
-            this.pictureBox_panel_CALDANIA_2.Size = new System.Drawing.Size(300, 150);
+            this.pictureBox_panel_CALDANIA_2.Location = new System.Drawing.Point(296, 10);
+            this.pictureBox_panel_CALDANIA_2.Size = new System.Drawing.Size(270, 150);
             this.pictureBox_panel_CALDANIA_2.TabStop = false;
             this.pictureBox_panel_CALDANIA_2.Name = "pictureBox_panel_CALDANIA_2";
             // 
@@ -1683,47 +1683,47 @@ namespace WindowsFormsApplication1
             this.panel_manually_mode.Controls.Add(this.panel_read_write);
             this.panel_manually_mode.Controls.Add(this.button_read_write_manual);
             this.panel_manually_mode.Location = new System.Drawing.Point(0, 0);
-            this.panel_manually_mode.Size = new System.Drawing.Size(628, 534);
+            this.panel_manually_mode.Size = new System.Drawing.Size(578, 304);
             this.panel_manually_mode.Name = "panel_manually_mode";
             // 
             // label_channel_A
             // 
-            this.label_channel_A.Location = new System.Drawing.Point(6, 6);
-            this.label_channel_A.Size = new System.Drawing.Size(200, 18);
+            this.label_channel_A.Location = new System.Drawing.Point(6, 4);
+            this.label_channel_A.Size = new System.Drawing.Size(52, 18);
             this.label_channel_A.Text = "-";
             this.label_channel_A.Name = "label_channel_A";
             // 
             // label_adrA
             // 
-            this.label_adrA.Location = new System.Drawing.Point(60, 26);
+            this.label_adrA.Location = new System.Drawing.Point(60, 4);
             this.label_adrA.Size = new System.Drawing.Size(86, 18);
             this.label_adrA.Text = "-";
             this.label_adrA.Name = "label_adrA";
             // 
             // label_offsetA
             // 
-            this.label_offsetA.Location = new System.Drawing.Point(150, 26);
+            this.label_offsetA.Location = new System.Drawing.Point(150, 4);
             this.label_offsetA.Size = new System.Drawing.Size(86, 18);
             this.label_offsetA.Text = "-";
             this.label_offsetA.Name = "label_offsetA";
             // 
             // label_lenA
             // 
-            this.label_lenA.Location = new System.Drawing.Point(240, 26);
+            this.label_lenA.Location = new System.Drawing.Point(240, 4);
             this.label_lenA.Size = new System.Drawing.Size(86, 18);
             this.label_lenA.Text = "-";
             this.label_lenA.Name = "label_lenA";
             // 
             // label_fileA
             // 
-            this.label_fileA.Location = new System.Drawing.Point(330, 26);
-            this.label_fileA.Size = new System.Drawing.Size(230, 18);
+            this.label_fileA.Location = new System.Drawing.Point(330, 4);
+            this.label_fileA.Size = new System.Drawing.Size(190, 18);
             this.label_fileA.Text = "-";
             this.label_fileA.Name = "label_fileA";
             // 
             // check_A_1
             // 
-            this.check_A_1.Location = new System.Drawing.Point(6, 46);
+            this.check_A_1.Location = new System.Drawing.Point(6, 24);
             this.check_A_1.Size = new System.Drawing.Size(50, 20);
             this.check_A_1.Text = "A1";
             this.check_A_1.UseVisualStyleBackColor = true;
@@ -1731,33 +1731,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_A1
             // 
-            this.tb_i2c_adr_A1.Location = new System.Drawing.Point(60, 46);
+            this.tb_i2c_adr_A1.Location = new System.Drawing.Point(60, 24);
             this.tb_i2c_adr_A1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_A1.Name = "tb_i2c_adr_A1";
             // 
             // tb_i2c_offset_A1
             // 
-            this.tb_i2c_offset_A1.Location = new System.Drawing.Point(150, 46);
+            this.tb_i2c_offset_A1.Location = new System.Drawing.Point(150, 24);
             this.tb_i2c_offset_A1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_A1.Name = "tb_i2c_offset_A1";
             // 
             // tb_i2c_length_A1
             // 
-            this.tb_i2c_length_A1.Location = new System.Drawing.Point(240, 46);
+            this.tb_i2c_length_A1.Location = new System.Drawing.Point(240, 24);
             this.tb_i2c_length_A1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_A1.Name = "tb_i2c_length_A1";
             // 
             // textbox_file_A1
             // 
-            this.textbox_file_A1.Location = new System.Drawing.Point(330, 46);
-            this.textbox_file_A1.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A1.Location = new System.Drawing.Point(330, 24);
+            this.textbox_file_A1.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_A1.ReadOnly = true;
             this.textbox_file_A1.Name = "textbox_file_A1";
             // 
             // button_file_A1
             // 
-            this.button_file_A1.Location = new System.Drawing.Point(566, 45);
-            this.button_file_A1.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A1.Location = new System.Drawing.Point(526, 23);
+            this.button_file_A1.Size = new System.Drawing.Size(46, 22);
             this.button_file_A1.Text = "...";
             this.button_file_A1.UseVisualStyleBackColor = true;
             this.button_file_A1.Name = "button_file_A1";
@@ -1765,7 +1765,7 @@ namespace WindowsFormsApplication1
             // 
             // check_A_2
             // 
-            this.check_A_2.Location = new System.Drawing.Point(6, 72);
+            this.check_A_2.Location = new System.Drawing.Point(6, 48);
             this.check_A_2.Size = new System.Drawing.Size(50, 20);
             this.check_A_2.Text = "A2";
             this.check_A_2.UseVisualStyleBackColor = true;
@@ -1773,33 +1773,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_A2
             // 
-            this.tb_i2c_adr_A2.Location = new System.Drawing.Point(60, 72);
+            this.tb_i2c_adr_A2.Location = new System.Drawing.Point(60, 48);
             this.tb_i2c_adr_A2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_A2.Name = "tb_i2c_adr_A2";
             // 
             // tb_i2c_offset_A2
             // 
-            this.tb_i2c_offset_A2.Location = new System.Drawing.Point(150, 72);
+            this.tb_i2c_offset_A2.Location = new System.Drawing.Point(150, 48);
             this.tb_i2c_offset_A2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_A2.Name = "tb_i2c_offset_A2";
             // 
             // tb_i2c_length_A2
             // 
-            this.tb_i2c_length_A2.Location = new System.Drawing.Point(240, 72);
+            this.tb_i2c_length_A2.Location = new System.Drawing.Point(240, 48);
             this.tb_i2c_length_A2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_A2.Name = "tb_i2c_length_A2";
             // 
             // textbox_file_A2
             // 
-            this.textbox_file_A2.Location = new System.Drawing.Point(330, 72);
-            this.textbox_file_A2.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A2.Location = new System.Drawing.Point(330, 48);
+            this.textbox_file_A2.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_A2.ReadOnly = true;
             this.textbox_file_A2.Name = "textbox_file_A2";
             // 
             // button_file_A2
             // 
-            this.button_file_A2.Location = new System.Drawing.Point(566, 71);
-            this.button_file_A2.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A2.Location = new System.Drawing.Point(526, 47);
+            this.button_file_A2.Size = new System.Drawing.Size(46, 22);
             this.button_file_A2.Text = "...";
             this.button_file_A2.UseVisualStyleBackColor = true;
             this.button_file_A2.Name = "button_file_A2";
@@ -1807,7 +1807,7 @@ namespace WindowsFormsApplication1
             // 
             // check_A_3
             // 
-            this.check_A_3.Location = new System.Drawing.Point(6, 98);
+            this.check_A_3.Location = new System.Drawing.Point(6, 72);
             this.check_A_3.Size = new System.Drawing.Size(50, 20);
             this.check_A_3.Text = "A3";
             this.check_A_3.UseVisualStyleBackColor = true;
@@ -1815,33 +1815,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_A3
             // 
-            this.tb_i2c_adr_A3.Location = new System.Drawing.Point(60, 98);
+            this.tb_i2c_adr_A3.Location = new System.Drawing.Point(60, 72);
             this.tb_i2c_adr_A3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_A3.Name = "tb_i2c_adr_A3";
             // 
             // tb_i2c_offset_A3
             // 
-            this.tb_i2c_offset_A3.Location = new System.Drawing.Point(150, 98);
+            this.tb_i2c_offset_A3.Location = new System.Drawing.Point(150, 72);
             this.tb_i2c_offset_A3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_A3.Name = "tb_i2c_offset_A3";
             // 
             // tb_i2c_length_A3
             // 
-            this.tb_i2c_length_A3.Location = new System.Drawing.Point(240, 98);
+            this.tb_i2c_length_A3.Location = new System.Drawing.Point(240, 72);
             this.tb_i2c_length_A3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_A3.Name = "tb_i2c_length_A3";
             // 
             // textbox_file_A3
             // 
-            this.textbox_file_A3.Location = new System.Drawing.Point(330, 98);
-            this.textbox_file_A3.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A3.Location = new System.Drawing.Point(330, 72);
+            this.textbox_file_A3.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_A3.ReadOnly = true;
             this.textbox_file_A3.Name = "textbox_file_A3";
             // 
             // button_file_A3
             // 
-            this.button_file_A3.Location = new System.Drawing.Point(566, 97);
-            this.button_file_A3.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A3.Location = new System.Drawing.Point(526, 71);
+            this.button_file_A3.Size = new System.Drawing.Size(46, 22);
             this.button_file_A3.Text = "...";
             this.button_file_A3.UseVisualStyleBackColor = true;
             this.button_file_A3.Name = "button_file_A3";
@@ -1849,7 +1849,7 @@ namespace WindowsFormsApplication1
             // 
             // check_A_4
             // 
-            this.check_A_4.Location = new System.Drawing.Point(6, 124);
+            this.check_A_4.Location = new System.Drawing.Point(6, 96);
             this.check_A_4.Size = new System.Drawing.Size(50, 20);
             this.check_A_4.Text = "A4";
             this.check_A_4.UseVisualStyleBackColor = true;
@@ -1857,33 +1857,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_A4
             // 
-            this.tb_i2c_adr_A4.Location = new System.Drawing.Point(60, 124);
+            this.tb_i2c_adr_A4.Location = new System.Drawing.Point(60, 96);
             this.tb_i2c_adr_A4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_A4.Name = "tb_i2c_adr_A4";
             // 
             // tb_i2c_offset_A4
             // 
-            this.tb_i2c_offset_A4.Location = new System.Drawing.Point(150, 124);
+            this.tb_i2c_offset_A4.Location = new System.Drawing.Point(150, 96);
             this.tb_i2c_offset_A4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_A4.Name = "tb_i2c_offset_A4";
             // 
             // tb_i2c_length_A4
             // 
-            this.tb_i2c_length_A4.Location = new System.Drawing.Point(240, 124);
+            this.tb_i2c_length_A4.Location = new System.Drawing.Point(240, 96);
             this.tb_i2c_length_A4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_A4.Name = "tb_i2c_length_A4";
             // 
             // textbox_file_A4
             // 
-            this.textbox_file_A4.Location = new System.Drawing.Point(330, 124);
-            this.textbox_file_A4.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_A4.Location = new System.Drawing.Point(330, 96);
+            this.textbox_file_A4.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_A4.ReadOnly = true;
             this.textbox_file_A4.Name = "textbox_file_A4";
             // 
             // button_file_A4
             // 
-            this.button_file_A4.Location = new System.Drawing.Point(566, 123);
-            this.button_file_A4.Size = new System.Drawing.Size(50, 22);
+            this.button_file_A4.Location = new System.Drawing.Point(526, 95);
+            this.button_file_A4.Size = new System.Drawing.Size(46, 22);
             this.button_file_A4.Text = "...";
             this.button_file_A4.UseVisualStyleBackColor = true;
             this.button_file_A4.Name = "button_file_A4";
@@ -1891,42 +1891,42 @@ namespace WindowsFormsApplication1
             // 
             // label_channel_B
             // 
-            this.label_channel_B.Location = new System.Drawing.Point(6, 160);
-            this.label_channel_B.Size = new System.Drawing.Size(200, 18);
+            this.label_channel_B.Location = new System.Drawing.Point(6, 124);
+            this.label_channel_B.Size = new System.Drawing.Size(52, 18);
             this.label_channel_B.Text = "-";
             this.label_channel_B.Name = "label_channel_B";
             // 
             // label_adrB
             // 
-            this.label_adrB.Location = new System.Drawing.Point(60, 180);
+            this.label_adrB.Location = new System.Drawing.Point(60, 124);
             this.label_adrB.Size = new System.Drawing.Size(86, 18);
             this.label_adrB.Text = "-";
             this.label_adrB.Name = "label_adrB";
             // 
             // label_offsetB
             // 
-            this.label_offsetB.Location = new System.Drawing.Point(150, 180);
+            this.label_offsetB.Location = new System.Drawing.Point(150, 124);
             this.label_offsetB.Size = new System.Drawing.Size(86, 18);
             this.label_offsetB.Text = "-";
             this.label_offsetB.Name = "label_offsetB";
             // 
             // label_lenB
             // 
-            this.label_lenB.Location = new System.Drawing.Point(240, 180);
+            this.label_lenB.Location = new System.Drawing.Point(240, 124);
             this.label_lenB.Size = new System.Drawing.Size(86, 18);
             this.label_lenB.Text = "-";
             this.label_lenB.Name = "label_lenB";
             // 
             // label_fileB
             // 
-            this.label_fileB.Location = new System.Drawing.Point(330, 180);
-            this.label_fileB.Size = new System.Drawing.Size(230, 18);
+            this.label_fileB.Location = new System.Drawing.Point(330, 124);
+            this.label_fileB.Size = new System.Drawing.Size(190, 18);
             this.label_fileB.Text = "-";
             this.label_fileB.Name = "label_fileB";
             // 
             // check_B_1
             // 
-            this.check_B_1.Location = new System.Drawing.Point(6, 200);
+            this.check_B_1.Location = new System.Drawing.Point(6, 144);
             this.check_B_1.Size = new System.Drawing.Size(50, 20);
             this.check_B_1.Text = "B1";
             this.check_B_1.UseVisualStyleBackColor = true;
@@ -1934,33 +1934,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_B1
             // 
-            this.tb_i2c_adr_B1.Location = new System.Drawing.Point(60, 200);
+            this.tb_i2c_adr_B1.Location = new System.Drawing.Point(60, 144);
             this.tb_i2c_adr_B1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_B1.Name = "tb_i2c_adr_B1";
             // 
             // tb_i2c_offset_B1
             // 
-            this.tb_i2c_offset_B1.Location = new System.Drawing.Point(150, 200);
+            this.tb_i2c_offset_B1.Location = new System.Drawing.Point(150, 144);
             this.tb_i2c_offset_B1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_B1.Name = "tb_i2c_offset_B1";
             // 
             // tb_i2c_length_B1
             // 
-            this.tb_i2c_length_B1.Location = new System.Drawing.Point(240, 200);
+            this.tb_i2c_length_B1.Location = new System.Drawing.Point(240, 144);
             this.tb_i2c_length_B1.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_B1.Name = "tb_i2c_length_B1";
             // 
             // textbox_file_B1
             // 
-            this.textbox_file_B1.Location = new System.Drawing.Point(330, 200);
-            this.textbox_file_B1.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B1.Location = new System.Drawing.Point(330, 144);
+            this.textbox_file_B1.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_B1.ReadOnly = true;
             this.textbox_file_B1.Name = "textbox_file_B1";
             // 
             // button_file_B1
             // 
-            this.button_file_B1.Location = new System.Drawing.Point(566, 199);
-            this.button_file_B1.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B1.Location = new System.Drawing.Point(526, 143);
+            this.button_file_B1.Size = new System.Drawing.Size(46, 22);
             this.button_file_B1.Text = "...";
             this.button_file_B1.UseVisualStyleBackColor = true;
             this.button_file_B1.Name = "button_file_B1";
@@ -1968,7 +1968,7 @@ namespace WindowsFormsApplication1
             // 
             // check_B_2
             // 
-            this.check_B_2.Location = new System.Drawing.Point(6, 226);
+            this.check_B_2.Location = new System.Drawing.Point(6, 168);
             this.check_B_2.Size = new System.Drawing.Size(50, 20);
             this.check_B_2.Text = "B2";
             this.check_B_2.UseVisualStyleBackColor = true;
@@ -1976,33 +1976,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_B2
             // 
-            this.tb_i2c_adr_B2.Location = new System.Drawing.Point(60, 226);
+            this.tb_i2c_adr_B2.Location = new System.Drawing.Point(60, 168);
             this.tb_i2c_adr_B2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_B2.Name = "tb_i2c_adr_B2";
             // 
             // tb_i2c_offset_B2
             // 
-            this.tb_i2c_offset_B2.Location = new System.Drawing.Point(150, 226);
+            this.tb_i2c_offset_B2.Location = new System.Drawing.Point(150, 168);
             this.tb_i2c_offset_B2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_B2.Name = "tb_i2c_offset_B2";
             // 
             // tb_i2c_length_B2
             // 
-            this.tb_i2c_length_B2.Location = new System.Drawing.Point(240, 226);
+            this.tb_i2c_length_B2.Location = new System.Drawing.Point(240, 168);
             this.tb_i2c_length_B2.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_B2.Name = "tb_i2c_length_B2";
             // 
             // textbox_file_B2
             // 
-            this.textbox_file_B2.Location = new System.Drawing.Point(330, 226);
-            this.textbox_file_B2.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B2.Location = new System.Drawing.Point(330, 168);
+            this.textbox_file_B2.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_B2.ReadOnly = true;
             this.textbox_file_B2.Name = "textbox_file_B2";
             // 
             // button_file_B2
             // 
-            this.button_file_B2.Location = new System.Drawing.Point(566, 225);
-            this.button_file_B2.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B2.Location = new System.Drawing.Point(526, 167);
+            this.button_file_B2.Size = new System.Drawing.Size(46, 22);
             this.button_file_B2.Text = "...";
             this.button_file_B2.UseVisualStyleBackColor = true;
             this.button_file_B2.Name = "button_file_B2";
@@ -2010,7 +2010,7 @@ namespace WindowsFormsApplication1
             // 
             // check_B_3
             // 
-            this.check_B_3.Location = new System.Drawing.Point(6, 252);
+            this.check_B_3.Location = new System.Drawing.Point(6, 192);
             this.check_B_3.Size = new System.Drawing.Size(50, 20);
             this.check_B_3.Text = "B3";
             this.check_B_3.UseVisualStyleBackColor = true;
@@ -2018,33 +2018,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_B3
             // 
-            this.tb_i2c_adr_B3.Location = new System.Drawing.Point(60, 252);
+            this.tb_i2c_adr_B3.Location = new System.Drawing.Point(60, 192);
             this.tb_i2c_adr_B3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_B3.Name = "tb_i2c_adr_B3";
             // 
             // tb_i2c_offset_B3
             // 
-            this.tb_i2c_offset_B3.Location = new System.Drawing.Point(150, 252);
+            this.tb_i2c_offset_B3.Location = new System.Drawing.Point(150, 192);
             this.tb_i2c_offset_B3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_B3.Name = "tb_i2c_offset_B3";
             // 
             // tb_i2c_length_B3
             // 
-            this.tb_i2c_length_B3.Location = new System.Drawing.Point(240, 252);
+            this.tb_i2c_length_B3.Location = new System.Drawing.Point(240, 192);
             this.tb_i2c_length_B3.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_B3.Name = "tb_i2c_length_B3";
             // 
             // textbox_file_B3
             // 
-            this.textbox_file_B3.Location = new System.Drawing.Point(330, 252);
-            this.textbox_file_B3.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B3.Location = new System.Drawing.Point(330, 192);
+            this.textbox_file_B3.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_B3.ReadOnly = true;
             this.textbox_file_B3.Name = "textbox_file_B3";
             // 
             // button_file_B3
             // 
-            this.button_file_B3.Location = new System.Drawing.Point(566, 251);
-            this.button_file_B3.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B3.Location = new System.Drawing.Point(526, 191);
+            this.button_file_B3.Size = new System.Drawing.Size(46, 22);
             this.button_file_B3.Text = "...";
             this.button_file_B3.UseVisualStyleBackColor = true;
             this.button_file_B3.Name = "button_file_B3";
@@ -2052,7 +2052,7 @@ namespace WindowsFormsApplication1
             // 
             // check_B_4
             // 
-            this.check_B_4.Location = new System.Drawing.Point(6, 278);
+            this.check_B_4.Location = new System.Drawing.Point(6, 216);
             this.check_B_4.Size = new System.Drawing.Size(50, 20);
             this.check_B_4.Text = "B4";
             this.check_B_4.UseVisualStyleBackColor = true;
@@ -2060,33 +2060,33 @@ namespace WindowsFormsApplication1
             // 
             // tb_i2c_adr_B4
             // 
-            this.tb_i2c_adr_B4.Location = new System.Drawing.Point(60, 278);
+            this.tb_i2c_adr_B4.Location = new System.Drawing.Point(60, 216);
             this.tb_i2c_adr_B4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_adr_B4.Name = "tb_i2c_adr_B4";
             // 
             // tb_i2c_offset_B4
             // 
-            this.tb_i2c_offset_B4.Location = new System.Drawing.Point(150, 278);
+            this.tb_i2c_offset_B4.Location = new System.Drawing.Point(150, 216);
             this.tb_i2c_offset_B4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_offset_B4.Name = "tb_i2c_offset_B4";
             // 
             // tb_i2c_length_B4
             // 
-            this.tb_i2c_length_B4.Location = new System.Drawing.Point(240, 278);
+            this.tb_i2c_length_B4.Location = new System.Drawing.Point(240, 216);
             this.tb_i2c_length_B4.Size = new System.Drawing.Size(86, 20);
             this.tb_i2c_length_B4.Name = "tb_i2c_length_B4";
             // 
             // textbox_file_B4
             // 
-            this.textbox_file_B4.Location = new System.Drawing.Point(330, 278);
-            this.textbox_file_B4.Size = new System.Drawing.Size(230, 20);
+            this.textbox_file_B4.Location = new System.Drawing.Point(330, 216);
+            this.textbox_file_B4.Size = new System.Drawing.Size(190, 20);
             this.textbox_file_B4.ReadOnly = true;
             this.textbox_file_B4.Name = "textbox_file_B4";
             // 
             // button_file_B4
             // 
-            this.button_file_B4.Location = new System.Drawing.Point(566, 277);
-            this.button_file_B4.Size = new System.Drawing.Size(50, 22);
+            this.button_file_B4.Location = new System.Drawing.Point(526, 215);
+            this.button_file_B4.Size = new System.Drawing.Size(46, 22);
             this.button_file_B4.Text = "...";
             this.button_file_B4.UseVisualStyleBackColor = true;
             this.button_file_B4.Name = "button_file_B4";
@@ -2096,7 +2096,7 @@ namespace WindowsFormsApplication1
             // 
             this.panel_read_write.Controls.Add(this.radio_read);
             this.panel_read_write.Controls.Add(this.radio_write);
-            this.panel_read_write.Location = new System.Drawing.Point(6, 314);
+            this.panel_read_write.Location = new System.Drawing.Point(6, 244);
             this.panel_read_write.Size = new System.Drawing.Size(300, 40);
             this.panel_read_write.Name = "panel_read_write";
             // 
@@ -2121,8 +2121,8 @@ namespace WindowsFormsApplication1
             // 
             // button_read_write_manual
             // 
-            this.button_read_write_manual.Location = new System.Drawing.Point(320, 314);
-            this.button_read_write_manual.Size = new System.Drawing.Size(296, 40);
+            this.button_read_write_manual.Location = new System.Drawing.Point(316, 244);
+            this.button_read_write_manual.Size = new System.Drawing.Size(256, 40);
             this.button_read_write_manual.Text = "-";
             this.button_read_write_manual.UseVisualStyleBackColor = true;
             this.button_read_write_manual.Name = "button_read_write_manual";
@@ -2150,7 +2150,7 @@ namespace WindowsFormsApplication1
             this.textBox_inf.Multiline = true;
             this.textBox_inf.ReadOnly = true;
             this.textBox_inf.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBox_inf.Size = new System.Drawing.Size(616, 400);
+            this.textBox_inf.Size = new System.Drawing.Size(566, 200);
             this.textBox_inf.Name = "textBox_inf";
             // 
             // state_info
@@ -2169,118 +2169,118 @@ namespace WindowsFormsApplication1
             this.state_info.Controls.Add(this.label_channel);
             this.state_info.Controls.Add(this.label_run_process);
             this.state_info.Controls.Add(this.label_wait_process);
-            this.state_info.Location = new System.Drawing.Point(6, 412);
-            this.state_info.Size = new System.Drawing.Size(616, 100);
+            this.state_info.Location = new System.Drawing.Point(6, 210);
+            this.state_info.Size = new System.Drawing.Size(566, 90);
             this.state_info.Name = "state_info";
             // 
             // label_t_COM
             // 
-            this.label_t_COM.Location = new System.Drawing.Point(6, 6);
-            this.label_t_COM.Size = new System.Drawing.Size(148, 18);
+            this.label_t_COM.Location = new System.Drawing.Point(4, 4);
+            this.label_t_COM.Size = new System.Drawing.Size(136, 18);
             this.label_t_COM.Text = "Timer COM";
             this.label_t_COM.ForeColor = System.Drawing.Color.Silver;
             this.label_t_COM.Name = "label_t_COM";
             // 
             // label_t_State
             // 
-            this.label_t_State.Location = new System.Drawing.Point(158, 6);
-            this.label_t_State.Size = new System.Drawing.Size(148, 18);
+            this.label_t_State.Location = new System.Drawing.Point(144, 4);
+            this.label_t_State.Size = new System.Drawing.Size(136, 18);
             this.label_t_State.Text = "Timer state";
             this.label_t_State.ForeColor = System.Drawing.Color.Silver;
             this.label_t_State.Name = "label_t_State";
             // 
             // label_t_watchdog
             // 
-            this.label_t_watchdog.Location = new System.Drawing.Point(310, 6);
-            this.label_t_watchdog.Size = new System.Drawing.Size(148, 18);
+            this.label_t_watchdog.Location = new System.Drawing.Point(284, 4);
+            this.label_t_watchdog.Size = new System.Drawing.Size(136, 18);
             this.label_t_watchdog.Text = "Watchdog";
             this.label_t_watchdog.ForeColor = System.Drawing.Color.Silver;
             this.label_t_watchdog.Name = "label_t_watchdog";
             // 
             // label_COM_int
             // 
-            this.label_COM_int.Location = new System.Drawing.Point(462, 6);
-            this.label_COM_int.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_int.Location = new System.Drawing.Point(424, 4);
+            this.label_COM_int.Size = new System.Drawing.Size(136, 18);
             this.label_COM_int.Text = "COM interval";
             this.label_COM_int.ForeColor = System.Drawing.Color.Silver;
             this.label_COM_int.Name = "label_COM_int";
             // 
             // label_COM_send
             // 
-            this.label_COM_send.Location = new System.Drawing.Point(6, 28);
-            this.label_COM_send.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_send.Location = new System.Drawing.Point(4, 25);
+            this.label_COM_send.Size = new System.Drawing.Size(136, 18);
             this.label_COM_send.Text = "COM send";
             this.label_COM_send.ForeColor = System.Drawing.Color.Silver;
             this.label_COM_send.Name = "label_COM_send";
             // 
             // label_COM_read
             // 
-            this.label_COM_read.Location = new System.Drawing.Point(158, 28);
-            this.label_COM_read.Size = new System.Drawing.Size(148, 18);
+            this.label_COM_read.Location = new System.Drawing.Point(144, 25);
+            this.label_COM_read.Size = new System.Drawing.Size(136, 18);
             this.label_COM_read.Text = "COM read";
             this.label_COM_read.ForeColor = System.Drawing.Color.Silver;
             this.label_COM_read.Name = "label_COM_read";
             // 
             // label_com_thread
             // 
-            this.label_com_thread.Location = new System.Drawing.Point(310, 28);
-            this.label_com_thread.Size = new System.Drawing.Size(148, 18);
+            this.label_com_thread.Location = new System.Drawing.Point(284, 25);
+            this.label_com_thread.Size = new System.Drawing.Size(136, 18);
             this.label_com_thread.Text = "COM thread";
             this.label_com_thread.ForeColor = System.Drawing.Color.Silver;
             this.label_com_thread.Name = "label_com_thread";
             // 
             // label_save_thread
             // 
-            this.label_save_thread.Location = new System.Drawing.Point(462, 28);
-            this.label_save_thread.Size = new System.Drawing.Size(148, 18);
+            this.label_save_thread.Location = new System.Drawing.Point(424, 25);
+            this.label_save_thread.Size = new System.Drawing.Size(136, 18);
             this.label_save_thread.Text = "Save thread";
             this.label_save_thread.ForeColor = System.Drawing.Color.Silver;
             this.label_save_thread.Name = "label_save_thread";
             // 
             // label_XC167
             // 
-            this.label_XC167.Location = new System.Drawing.Point(6, 50);
-            this.label_XC167.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167.Location = new System.Drawing.Point(4, 46);
+            this.label_XC167.Size = new System.Drawing.Size(136, 18);
             this.label_XC167.Text = "XC167";
             this.label_XC167.ForeColor = System.Drawing.Color.Silver;
             this.label_XC167.Name = "label_XC167";
             // 
             // label_XC167_boot
             // 
-            this.label_XC167_boot.Location = new System.Drawing.Point(158, 50);
-            this.label_XC167_boot.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167_boot.Location = new System.Drawing.Point(144, 46);
+            this.label_XC167_boot.Size = new System.Drawing.Size(136, 18);
             this.label_XC167_boot.Text = "Bootstrap";
             this.label_XC167_boot.ForeColor = System.Drawing.Color.Silver;
             this.label_XC167_boot.Name = "label_XC167_boot";
             // 
             // label_XC167_Read_Write
             // 
-            this.label_XC167_Read_Write.Location = new System.Drawing.Point(310, 50);
-            this.label_XC167_Read_Write.Size = new System.Drawing.Size(148, 18);
+            this.label_XC167_Read_Write.Location = new System.Drawing.Point(284, 46);
+            this.label_XC167_Read_Write.Size = new System.Drawing.Size(136, 18);
             this.label_XC167_Read_Write.Text = "Read/write code";
             this.label_XC167_Read_Write.ForeColor = System.Drawing.Color.Silver;
             this.label_XC167_Read_Write.Name = "label_XC167_Read_Write";
             // 
             // label_channel
             // 
-            this.label_channel.Location = new System.Drawing.Point(462, 50);
-            this.label_channel.Size = new System.Drawing.Size(148, 18);
+            this.label_channel.Location = new System.Drawing.Point(424, 46);
+            this.label_channel.Size = new System.Drawing.Size(136, 18);
             this.label_channel.Text = "Channel: -";
             this.label_channel.ForeColor = System.Drawing.Color.Silver;
             this.label_channel.Name = "label_channel";
             // 
             // label_run_process
             // 
-            this.label_run_process.Location = new System.Drawing.Point(6, 72);
-            this.label_run_process.Size = new System.Drawing.Size(148, 18);
+            this.label_run_process.Location = new System.Drawing.Point(4, 67);
+            this.label_run_process.Size = new System.Drawing.Size(136, 18);
             this.label_run_process.Text = "Run process";
             this.label_run_process.ForeColor = System.Drawing.Color.Silver;
             this.label_run_process.Name = "label_run_process";
             // 
             // label_wait_process
             // 
-            this.label_wait_process.Location = new System.Drawing.Point(158, 72);
-            this.label_wait_process.Size = new System.Drawing.Size(148, 18);
+            this.label_wait_process.Location = new System.Drawing.Point(144, 67);
+            this.label_wait_process.Size = new System.Drawing.Size(136, 18);
             this.label_wait_process.Text = "Wait process";
             this.label_wait_process.ForeColor = System.Drawing.Color.Silver;
             this.label_wait_process.Name = "label_wait_process";
@@ -2685,7 +2685,7 @@ namespace WindowsFormsApplication1
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
             this.BackgroundImage = global::WindowsFormsApplication1.Properties.Resources.konfigurator;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Tile;
-            this.ClientSize = new System.Drawing.Size(1000, 640);
+            this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.backgroudPictureBox3);
             this.Controls.Add(this.backgroudPictureBox2);
             this.Controls.Add(this.backgroundPictureBox1);
