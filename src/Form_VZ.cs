@@ -564,6 +564,7 @@ namespace WindowsFormsApplication1
             if (open_own_file_dialog.ShowDialog() == DialogResult.OK)
             {
                 CurGUI.load_own_configuration(open_own_file_dialog.FileName);
+                select_step = 0;
             }
         }
 

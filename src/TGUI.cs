@@ -2261,6 +2261,7 @@ namespace WindowsFormsApplication1
                     {
                         case 1:
                             this.form_VZ.CurGUI.own_path1 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_A1.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(1, 1, this.form_VZ.CurGUI.own_path1) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2268,6 +2269,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 2:
                             this.form_VZ.CurGUI.own_path2 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_A2.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(1, 2, this.form_VZ.CurGUI.own_path2) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2275,6 +2277,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 3:
                             this.form_VZ.CurGUI.own_path3 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_A3.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(1, 3, this.form_VZ.CurGUI.own_path3) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2282,6 +2285,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 4:
                             this.form_VZ.CurGUI.own_path4 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_A4.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(1, 4, this.form_VZ.CurGUI.own_path4) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2374,6 +2378,7 @@ namespace WindowsFormsApplication1
                     {
                         case 1:
                             this.form_VZ.CurGUI.own_path5 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_B1.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(2, 1, this.form_VZ.CurGUI.own_path5) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2381,6 +2386,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 2:
                             this.form_VZ.CurGUI.own_path6 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_B2.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(2, 2, this.form_VZ.CurGUI.own_path6) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2388,6 +2394,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 3:
                             this.form_VZ.CurGUI.own_path7 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_B3.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(2, 3, this.form_VZ.CurGUI.own_path7) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2395,6 +2402,7 @@ namespace WindowsFormsApplication1
                             break;
                         case 4:
                             this.form_VZ.CurGUI.own_path8 = this.own_node.InnerText;
+                            this.form_VZ.textbox_file_B4.Text = this.own_node.InnerText;
                             if (this.form_VZ.CurBin.select_own_file(2, 4, this.form_VZ.CurGUI.own_path8) == false)
                             {
                                 MessageBox.Show(this.form_VZ.CurLan.text_report_error3, this.form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);

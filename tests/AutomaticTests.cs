@@ -8,11 +8,6 @@ namespace WindowsFormsApplication1.Tests
 {
     public class AutomaticTests
     {
-        private static byte[] Conf_file(string name)
-        {
-            return File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "conf_files", name));
-        }
-
         private static void Choose(App app, string item)
         {
             app.Form.listBox_select.SelectedItem = item;
@@ -50,8 +45,8 @@ namespace WindowsFormsApplication1.Tests
 
                 Write_automatically(app);
                 Assert.Equal(new[] { form.CurLan.text_all_corrected }, app.Boxes.Texts);
-                Assert.Equal(Conf_file("kbt1_a1_C1_2C2_1.bin"), board.Read_memory(0, 0x50, 0x0, 64));
-                Assert.Equal(Conf_file("kbt1_b2.bin"), board.Read_memory(1, 0x52, 0x10, 32));
+                Assert.Equal(App.Conf_file("kbt1_a1_C1_2C2_1.bin"), board.Read_memory(0, 0x50, 0x0, 64));
+                Assert.Equal(App.Conf_file("kbt1_b2.bin"), board.Read_memory(1, 0x52, 0x10, 32));
                 Assert.Equal(2, board.Memory.Count);
                 Assert.False(form.CurXC167.configuration_runs);
                 Assert.True(form.button_new_choose.Enabled);
@@ -70,9 +65,9 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(app.Form.CurGUI.two_requestion);
                 Write_automatically(app);
                 Assert.Equal(new[] { app.Form.CurLan.text_all_corrected }, app.Boxes.Texts);
-                Assert.Equal(Conf_file("kbt2_first_a1.bin"), board.Read_memory(0, 0x20, 0x0, 48));
-                Assert.Equal(Conf_file("kbt2_first_a2.bin"), board.Read_memory(0, 0x21, 0x100, 16));
-                Assert.Equal(Conf_file("kbt2_second_b1.bin"), board.Read_memory(1, 0x30, 0x0, 24));
+                Assert.Equal(App.Conf_file("kbt2_first_a1.bin"), board.Read_memory(0, 0x20, 0x0, 48));
+                Assert.Equal(App.Conf_file("kbt2_first_a2.bin"), board.Read_memory(0, 0x21, 0x100, 16));
+                Assert.Equal(App.Conf_file("kbt2_second_b1.bin"), board.Read_memory(1, 0x30, 0x0, 24));
             }
         }
 

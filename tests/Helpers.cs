@@ -47,9 +47,9 @@ namespace WindowsFormsApplication1.Tests
         public readonly MessageBoxes Boxes = new MessageBoxes();
         public readonly string Data_folder;
 
-        public App()
+        public App(string data_folder = null)
         {
-            Data_folder = Path.Combine(Path.GetTempPath(), "vz_test_" + Guid.NewGuid().ToString("N"));
+            Data_folder = data_folder ?? Path.Combine(Path.GetTempPath(), "vz_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Data_folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data_folder);
             Form = new Form_VZ();
@@ -91,6 +91,11 @@ namespace WindowsFormsApplication1.Tests
             Log_in("heslo1");
             board.Plug();
             Assert.True(Pump(() => Form.CurXC167.connected_with_XC167, 20000));
+        }
+
+        public static byte[] Conf_file(string name)
+        {
+            return File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "conf_files", name));
         }
 
         public static bool Pump(Func<bool> condition, int timeout_ms)
