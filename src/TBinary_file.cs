@@ -1180,6 +1180,12 @@ namespace WindowsFormsApplication1
         public void Download_Open_Update_File()
         {
             string file_to_download = "https://vendor.example/admin/upload/files/version-list-VZ.xml";
+            // settings.xml may name another address for the version list
+            System.Xml.XmlNode update_address = form_VZ.CurXML.settings_file.SelectSingleNode("VZ_settings_file/Update_address");
+            if(update_address != null)
+            {
+                file_to_download = update_address.InnerText;
+            }
             webClient = new System.Net.WebClient();
             webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Download_File_Completed);
             try

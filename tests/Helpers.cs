@@ -50,7 +50,14 @@ namespace WindowsFormsApplication1.Tests
         public App(string data_folder = null)
         {
             Data_folder = data_folder ?? Path.Combine(Path.GetTempPath(), "vz_test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Data_folder);
+            string settings = Path.Combine(Data_folder, "CALDANIA_Praha", "KVZ_data", "settings.xml");
+            if (!File.Exists(settings))
+            {
+                //the update check points at this machine, where nothing listens on port 1
+                Directory.CreateDirectory(Path.GetDirectoryName(settings));
+                string shipped = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "settings.xml"));
+                File.WriteAllText(settings, System.Text.RegularExpressions.Regex.Replace(shipped, "<Update_address>.*</Update_address>", "<Update_address>http://127.0.0.1:1/version-list-VZ.xml</Update_address>"));
+            }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data_folder);
             Form = new Form_VZ();
             Form.Show();
