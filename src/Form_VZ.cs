@@ -587,9 +587,19 @@ namespace WindowsFormsApplication1
         }
 
         ////////////////////////// LANGUAGE, ABOUT, UPDATE, EXIT //////////////////////////
+        //a language file that can't be read closes the program, as its message says
         private void change_language(string new_language)
         {
-            if (CurXML.Change_language(new_language) && CurXML.Load_settings() && select_step == 2)
+            if (!CurXML.Change_language(new_language))
+            {
+                return;
+            }
+            if (!CurXML.Load_settings())
+            {
+                Close();
+                return;
+            }
+            if (select_step == 2)
             {
                 CurGUI.Fill_categories_listbox();
             }

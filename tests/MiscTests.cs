@@ -39,6 +39,27 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Language_file_that_cannot_be_read_ends_the_program_with_its_message()
+        {
+            string english = Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "language_files", "en_lang.resx");
+            File.Move(english, english + ".away");
+            try
+            {
+                using (App app = new App())
+                {
+                    app.Form.menu2_1_2.PerformClick();
+                    App.Pump(() => app.Form.IsDisposed, 2000);
+                    Assert.StartsWith("Nelze nalézt jazyková lokalizace", Assert.Single(app.Boxes.Texts));
+                    Assert.True(app.Form.IsDisposed);
+                }
+            }
+            finally
+            {
+                File.Move(english + ".away", english);
+            }
+        }
+
+        [Fact]
         public void Update_check_offers_a_newer_version_stays_silent_for_the_same_one_and_notes_a_missing_server()
         {
             using (App app = new App())
