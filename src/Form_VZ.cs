@@ -461,90 +461,40 @@ namespace WindowsFormsApplication1
         }
 
         //WRITE: the row's .bin is loaded; READ: the file the row's read bytes are saved to
-        private string select_row_file(int channel, int row)
+        private void choose_row_file(int channel, int row, TextBox textbox_file, ref string save_file, ref string own_path)
         {
+            string path;
             if (CurXC167.Cur_mode == TXC167.mode_communication.WRITE)
             {
                 if (open_own_file_dialog.ShowDialog() != DialogResult.OK)
                 {
-                    return null;
+                    return;
                 }
-                if (!CurBin.select_own_file(channel, row, open_own_file_dialog.FileName))
+                path = open_own_file_dialog.FileName;
+                if (!CurBin.select_own_file(channel, row, path))
                 {
                     MessageBox.Show(CurLan.text_report_error3, CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                return open_own_file_dialog.FileName;
             }
-            if (save_own_file_dialog.ShowDialog() != DialogResult.OK)
+            else
             {
-                return null;
+                if (save_own_file_dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                path = save_file = save_own_file_dialog.FileName;
             }
-            return save_own_file_dialog.FileName;
+            own_path = textbox_file.Text = path;
         }
 
-        private void button_file_A1_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(1, 1);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_A1 = path;
-            CurGUI.own_path1 = textbox_file_A1.Text = path;
-        }
-
-        private void button_file_A2_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(1, 2);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_A2 = path;
-            CurGUI.own_path2 = textbox_file_A2.Text = path;
-        }
-
-        private void button_file_A3_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(1, 3);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_A3 = path;
-            CurGUI.own_path3 = textbox_file_A3.Text = path;
-        }
-
-        private void button_file_A4_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(1, 4);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_A4 = path;
-            CurGUI.own_path4 = textbox_file_A4.Text = path;
-        }
-
-        private void button_file_B1_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(2, 1);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_B1 = path;
-            CurGUI.own_path5 = textbox_file_B1.Text = path;
-        }
-
-        private void button_file_B2_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(2, 2);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_B2 = path;
-            CurGUI.own_path6 = textbox_file_B2.Text = path;
-        }
-
-        private void button_file_B3_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(2, 3);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_B3 = path;
-            CurGUI.own_path7 = textbox_file_B3.Text = path;
-        }
-
-        private void button_file_B4_Click(object sender, EventArgs e)
-        {
-            string path = select_row_file(2, 4);
-            if (path == null) return;
-            if (CurXC167.Cur_mode == TXC167.mode_communication.READ) CurXC167.save_file_B4 = path;
-            CurGUI.own_path8 = textbox_file_B4.Text = path;
-        }
+        private void button_file_A1_Click(object sender, EventArgs e) { choose_row_file(1, 1, textbox_file_A1, ref CurXC167.save_file_A1, ref CurGUI.own_path1); }
+        private void button_file_A2_Click(object sender, EventArgs e) { choose_row_file(1, 2, textbox_file_A2, ref CurXC167.save_file_A2, ref CurGUI.own_path2); }
+        private void button_file_A3_Click(object sender, EventArgs e) { choose_row_file(1, 3, textbox_file_A3, ref CurXC167.save_file_A3, ref CurGUI.own_path3); }
+        private void button_file_A4_Click(object sender, EventArgs e) { choose_row_file(1, 4, textbox_file_A4, ref CurXC167.save_file_A4, ref CurGUI.own_path4); }
+        private void button_file_B1_Click(object sender, EventArgs e) { choose_row_file(2, 1, textbox_file_B1, ref CurXC167.save_file_B1, ref CurGUI.own_path5); }
+        private void button_file_B2_Click(object sender, EventArgs e) { choose_row_file(2, 2, textbox_file_B2, ref CurXC167.save_file_B2, ref CurGUI.own_path6); }
+        private void button_file_B3_Click(object sender, EventArgs e) { choose_row_file(2, 3, textbox_file_B3, ref CurXC167.save_file_B3, ref CurGUI.own_path7); }
+        private void button_file_B4_Click(object sender, EventArgs e) { choose_row_file(2, 4, textbox_file_B4, ref CurXC167.save_file_B4, ref CurGUI.own_path8); }
 
         private void button_read_write_manual_Click(object sender, EventArgs e)
         {
