@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.False(app.Form.CurBin.load_licence(path));
                 app.Log_in("heslo1");
                 App.Pump(() => app.Boxes.Texts.Count == 2, 2000);
-                Assert.Equal(app.Form.CurLan.text_licence_file_2, app.Boxes.Texts[1]);
+                Assert.Equal(new[] { app.Form.CurLan.text_report_error30, app.Form.CurLan.text_licence_file_2 }, app.Boxes.Texts);
                 Assert.Equal(TUsers.USER_ID.NONE, app.Form.CurUser.UID);
             }
         }
