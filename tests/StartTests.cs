@@ -1,3 +1,4 @@
+using System.IO;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -25,14 +26,23 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Catalogue_changed_after_its_hash_was_made_is_refused()
+        public void Catalogue_changed_after_its_hash_was_made_is_refused_and_the_program_closes()
         {
-            using (App app = new App())
+            string catalogue = Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "BP_configuration.xml");
+            string shipped = File.ReadAllText(catalogue);
+            File.WriteAllText(catalogue, shipped.Replace("<Name>KBT controller</Name>", "<Name>KBT controller 2</Name>"));
+            try
             {
-                app.Form.CurXML.BP_conf_file.SelectSingleNode("VZ_settings_file/All_settings/Device_1/Name").InnerText = "KBT controller 2";
-                Assert.False(app.Form.CurBin.Check_hash_code());
-                App.Pump(() => app.Boxes.Texts.Count > 0, 2000);
-                Assert.Equal(app.Form.CurLan.text_report_error21, Assert.Single(app.Boxes.Texts));
+                using (App app = new App())
+                {
+                    App.Pump(() => app.Form.IsDisposed, 2000);
+                    Assert.Equal(new[] { app.Form.CurLan.text_report_error21 }, app.Boxes.Texts);
+                    Assert.True(app.Form.IsDisposed);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(catalogue, shipped);
             }
         }
     }
