@@ -61,8 +61,8 @@ namespace WindowsFormsApplication1
 
         private void Form_VZ_FormClosing(object sender, FormClosingEventArgs e)
         {
-            state_timer.Enabled = false;
-            timer_watchdog.Enabled = false;
+            CurGUI.disable_State_timer();
+            CurXC167.Watchdog_off();
             CurCOM.Close_COM_Port();
         }
 
@@ -296,7 +296,6 @@ namespace WindowsFormsApplication1
                     CurGUI.current_name_application = chosen;
                     if (!CurGUI.Fill_units_listbox(CurGUI.current_application))
                     {
-                        select_step = 0;
                         return;
                     }
                     add_user_choice(chosen);
@@ -368,22 +367,12 @@ namespace WindowsFormsApplication1
                     }
                     break;
                 case 3:
+                    //back from the ended selection as from one category past the last
                     button_read_write_automatic.Enabled = false;
                     button_next.Enabled = true;
-                    remove_last_user_choice();
-                    if (CurGUI.current_count_categories > 0)
-                    {
-                        CurGUI.state_of_guide = CurGUI.current_count_categories;
-                        CurGUI.category_string = CurGUI.category_string.Substring(0, CurGUI.category_string.LastIndexOf('C'));
-                        CurGUI.Fill_categories_listbox();
-                        select_step = 2;
-                    }
-                    else
-                    {
-                        CurGUI.Fill_units_listbox(CurGUI.current_application);
-                        select_step = 1;
-                    }
-                    break;
+                    CurGUI.state_of_guide = CurGUI.current_count_categories + 1;
+                    select_step = 2;
+                    goto case 2;
             }
         }
 

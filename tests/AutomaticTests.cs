@@ -38,6 +38,10 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal("", form.CurGUI.category_string);
                 Choose(app, "Varianta 2");
                 Choose(app, "Standardní");
+                form.button_prev.PerformClick();
+                Assert.Equal("C1_2", form.CurGUI.category_string);
+                Assert.Equal(new object[] { "Standardní", "Rozšířená" }, form.listBox_select.Items.Cast<object>());
+                Choose(app, "Standardní");
                 Assert.Equal("C1_2C2_1", form.CurGUI.category_string);
                 Assert.Equal("KBT controller\r\nKBT-1 main board\r\nVarianta 2\r\nStandardní\r\n", form.textBox_user_choice.Text);
                 Assert.True(form.button_read_write_automatic.Enabled);

@@ -55,7 +55,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 //the update check points at this machine, where nothing listens on port 1
                 Directory.CreateDirectory(Path.GetDirectoryName(settings));
-                string shipped = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "settings.xml"));
+                string shipped = File.ReadAllText(Path.Combine(Program_folder, "settings.xml"));
                 File.WriteAllText(settings, System.Text.RegularExpressions.Regex.Replace(shipped, "<Update_address>.*</Update_address>", "<Update_address>http://127.0.0.1:1/version-list-VZ.xml</Update_address>"));
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data_folder);
@@ -100,9 +100,17 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(Pump(() => Form.CurXC167.connected_with_XC167, 20000));
         }
 
+        //the program's folder, where the build puts its data files
+        public static readonly string Program_folder = Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location);
+
+        public static string Conf_path(string name)
+        {
+            return Path.Combine(Program_folder, "conf_files", name);
+        }
+
         public static byte[] Conf_file(string name)
         {
-            return File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "conf_files", name));
+            return File.ReadAllBytes(Conf_path(name));
         }
 
         public static bool Pump(Func<bool> condition, int timeout_ms)

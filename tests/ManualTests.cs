@@ -8,11 +8,6 @@ namespace WindowsFormsApplication1.Tests
 {
     public class ManualTests
     {
-        private static string Conf_path(string name)
-        {
-            return Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "conf_files", name);
-        }
-
         //what a row's "..." button does in write mode once the file is chosen
         private static void Set_row_A2_and_B3(Form_VZ form)
         {
@@ -20,14 +15,14 @@ namespace WindowsFormsApplication1.Tests
             form.tb_i2c_adr_A2.Text = "0x10";
             form.tb_i2c_offset_A2.Text = "0x0";
             form.tb_i2c_length_A2.Text = "0x10";
-            form.CurBin.select_own_file(1, 2, Conf_path("kbt2_first_a2.bin"));
-            form.CurGUI.own_path2 = form.textbox_file_A2.Text = Conf_path("kbt2_first_a2.bin");
+            form.CurBin.select_own_file(1, 2, App.Conf_path("kbt2_first_a2.bin"));
+            form.CurGUI.own_path2 = form.textbox_file_A2.Text = App.Conf_path("kbt2_first_a2.bin");
             form.check_B_3.Checked = true;
             form.tb_i2c_adr_B3.Text = "0x11";
             form.tb_i2c_offset_B3.Text = "0x20";
             form.tb_i2c_length_B3.Text = "0x18";
-            form.CurBin.select_own_file(2, 3, Conf_path("kbt2_second_b1.bin"));
-            form.CurGUI.own_path7 = form.textbox_file_B3.Text = Conf_path("kbt2_second_b1.bin");
+            form.CurBin.select_own_file(2, 3, App.Conf_path("kbt2_second_b1.bin"));
+            form.CurGUI.own_path7 = form.textbox_file_B3.Text = App.Conf_path("kbt2_second_b1.bin");
         }
 
         private static void Run_manually(App app)
@@ -59,7 +54,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(app.Form.check_B_3.Checked);
                 Assert.False(app.Form.check_A_1.Checked);
                 Assert.Equal("0x20", app.Form.tb_i2c_offset_B3.Text);
-                Assert.Equal(Conf_path("kbt2_first_a2.bin"), app.Form.textbox_file_A2.Text);
+                Assert.Equal(App.Conf_path("kbt2_first_a2.bin"), app.Form.textbox_file_A2.Text);
             }
         }
 
@@ -123,7 +118,7 @@ namespace WindowsFormsApplication1.Tests
                 form.CurGUI.load_own_configuration(own_file);
                 Assert.True(form.check_A_2.Checked && form.check_B_3.Checked && !form.check_B_4.Checked);
                 Assert.Equal("0x18", form.tb_i2c_length_B3.Text);
-                Assert.Equal(Conf_path("kbt2_second_b1.bin"), form.textbox_file_B3.Text);
+                Assert.Equal(App.Conf_path("kbt2_second_b1.bin"), form.textbox_file_B3.Text);
                 Assert.Equal(24, form.CurBin.conf3_B_length);
                 Assert.True(form.CurGUI.manually_mode_read_write);
                 Assert.False(form.listBox_select.Enabled);

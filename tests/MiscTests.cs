@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Language_file_that_cannot_be_read_ends_the_program_with_its_message()
         {
-            string english = Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "language_files", "en_lang.resx");
+            string english = Path.Combine(App.Program_folder, "language_files", "en_lang.resx");
             File.Move(english, english + ".away");
             try
             {

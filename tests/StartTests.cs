@@ -28,7 +28,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Catalogue_changed_after_its_hash_was_made_is_refused_and_the_program_closes()
         {
-            string catalogue = Path.Combine(Path.GetDirectoryName(typeof(Form_VZ).Assembly.Location), "BP_configuration.xml");
+            string catalogue = Path.Combine(App.Program_folder, "BP_configuration.xml");
             string shipped = File.ReadAllText(catalogue);
             File.WriteAllText(catalogue, shipped.Replace("<Name>KBT controller</Name>", "<Name>KBT controller 2</Name>"));
             try
