@@ -318,12 +318,8 @@ namespace WindowsFormsApplication1
             this.panel2.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.panel2.Controls.Add(this.resetButton);
             this.panel2.Controls.Add(this.spustitButton);
-            this.panel2.Controls.Add(this.radioButton_sOrder);
-            this.panel2.Controls.Add(this.radioButton_gOrder);
             this.panel2.Controls.Add(this.groupBox_order);
             this.panel2.Controls.Add(this.groupBox_service);
-            this.panel2.Controls.Add(this.radioButton_default);
-            this.panel2.Controls.Add(this.radioButton_eSW);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(3, 3);
             this.panel2.Name = "panel2";
@@ -354,7 +350,7 @@ namespace WindowsFormsApplication1
             // radioButton_sOrder
             // 
             this.radioButton_sOrder.AutoSize = true;
-            this.radioButton_sOrder.Location = new System.Drawing.Point(523, 57);
+            this.radioButton_sOrder.Location = new System.Drawing.Point(80, 57);
             this.radioButton_sOrder.Name = "radioButton_sOrder";
             this.radioButton_sOrder.Size = new System.Drawing.Size(136, 17);
             this.radioButton_sOrder.TabIndex = 1;
@@ -366,7 +362,7 @@ namespace WindowsFormsApplication1
             // radioButton_gOrder
             // 
             this.radioButton_gOrder.AutoSize = true;
-            this.radioButton_gOrder.Location = new System.Drawing.Point(200, 57);
+            this.radioButton_gOrder.Location = new System.Drawing.Point(80, 33);
             this.radioButton_gOrder.Name = "radioButton_gOrder";
             this.radioButton_gOrder.Size = new System.Drawing.Size(136, 17);
             this.radioButton_gOrder.TabIndex = 0;
@@ -378,6 +374,8 @@ namespace WindowsFormsApplication1
             // groupBox_order
             // 
             this.groupBox_order.BackColor = System.Drawing.SystemColors.Control;
+            this.groupBox_order.Controls.Add(this.radioButton_gOrder);
+            this.groupBox_order.Controls.Add(this.radioButton_sOrder);
             this.groupBox_order.Location = new System.Drawing.Point(386, 18);
             this.groupBox_order.Name = "groupBox_order";
             this.groupBox_order.Size = new System.Drawing.Size(381, 109);
@@ -387,6 +385,8 @@ namespace WindowsFormsApplication1
             // groupBox_service
             // 
             this.groupBox_service.BackColor = System.Drawing.SystemColors.Control;
+            this.groupBox_service.Controls.Add(this.radioButton_default);
+            this.groupBox_service.Controls.Add(this.radioButton_eSW);
             this.groupBox_service.Location = new System.Drawing.Point(13, 18);
             this.groupBox_service.Name = "groupBox_service";
             this.groupBox_service.Size = new System.Drawing.Size(375, 109);
@@ -396,7 +396,7 @@ namespace WindowsFormsApplication1
             // radioButton_default
             // 
             this.radioButton_default.AutoSize = true;
-            this.radioButton_default.Location = new System.Drawing.Point(200, 33);
+            this.radioButton_default.Location = new System.Drawing.Point(80, 33);
             this.radioButton_default.Name = "radioButton_default";
             this.radioButton_default.Size = new System.Drawing.Size(150, 17);
             this.radioButton_default.TabIndex = 2;
@@ -408,7 +408,7 @@ namespace WindowsFormsApplication1
             // radioButton_eSW
             // 
             this.radioButton_eSW.AutoSize = true;
-            this.radioButton_eSW.Location = new System.Drawing.Point(522, 32);
+            this.radioButton_eSW.Location = new System.Drawing.Point(80, 57);
             this.radioButton_eSW.Name = "radioButton_eSW";
             this.radioButton_eSW.Size = new System.Drawing.Size(124, 17);
             this.radioButton_eSW.TabIndex = 3;

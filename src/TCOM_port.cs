@@ -35,6 +35,7 @@ namespace WindowsFormsApplication1
         private string[] all_com_ports_start = new string[20];
         private string[] all_com_ports_test = new string[20];
         public byte[] data_for_transmit = new byte[100000];
+        private Thread save_thread;
 
         private object synLockOne = new object();
         private object synLockTwo = new object();
@@ -268,8 +269,9 @@ namespace WindowsFormsApplication1
                     }
 
                     // With awaited_count at 0 this branch fires on every tick, including an empty
-                    // buffer.
-                    if (count_index >= form_VZ.CurXC167.awaited_count)
+                    // buffer. A new reader starts only once the previous one has ended and its
+                    // batch has been parsed, so the shared array is not overwritten meanwhile.
+                    if (count_index >= form_VZ.CurXC167.awaited_count && new_byte_received == false && (save_thread == null || save_thread.IsAlive == false))
                     {
                         if (count_index > form_VZ.CurXC167.awaited_count)
                         {
@@ -277,12 +279,12 @@ namespace WindowsFormsApplication1
                         }
 
                         full_buffer = false;
-                        // Sampled separately from count_index, so bytes arriving between the two
-                        // reads are included here.
+                        // Sampled separately from count_index; the reader thread sets the count it
+                        // has actually read.
                         length_received_array = form_VZ.serialPort.BytesToRead;
                         // Reading runs on its own thread so the timer tick, and the UI thread
                         // behind it, does not block on ReadByte.
-                        Thread save_thread = new Thread(save_received_bytes); 
+                        save_thread = new Thread(save_received_bytes); 
                         save_thread.IsBackground = true;
                         save_thread.Name = "Thread_for_save";                      
                         form_VZ.label_COM_read.ForeColor = Color.Silver;
@@ -449,6 +451,8 @@ namespace WindowsFormsApplication1
                             i++;
                         }
                     }
+                    // Bytes that arrived after the tick's sample are counted too, so none is lost.
+                    length_received_array = i;
 
                 }
 

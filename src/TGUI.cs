@@ -603,11 +603,13 @@ namespace WindowsFormsApplication1
         public int hex_str_to_num(string hex_number)
         {
             // The input is copied into a 10-character buffer, so the longest accepted text is 10
-            // characters, which is "0x" plus 8 digits.
+            // characters, which is "0x" plus 8 digits. Longer text returns the error value, which
+            // read_write_command rejects with its range message.
             char[] source_char = new char[10];        // char memory for change to string
             int convert_to_int = 0;
             int iter = 0;
             int length = hex_number.Length;
+            if (length > source_char.Length) return 1111111;
             hex_number.ToCharArray().CopyTo(source_char, 0);
             // Reused to hold only the digits once the "0x" prefix has been removed.
             hex_number = "";
@@ -1548,8 +1550,8 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// state_of_guide is used as the category number. Item names are read in the current
-        /// language's variant (_cz, _en or _pl). For any other language read_node keeps its
-        /// previous node, so the previous name is added again.
+        /// language's variant (_cz, _en, _pl, _ger or _hun), the same short names as the language
+        /// files.
         /// </summary>
         public bool Fill_categories_listbox()
         {
@@ -1578,6 +1580,12 @@ namespace WindowsFormsApplication1
                                 break;
                             case "polish":
                                 read_node = this.form_VZ.CurXML.BP_conf_file.SelectSingleNode("VZ_settings_file/All_settings/Device_" + Convert.ToString(this.current_application) + "/Unit_" + Convert.ToString(this.current_unit) + "/Categories/Category_" + Convert.ToString(this.form_VZ.CurGUI.state_of_guide) + "/Name_item_" + Convert.ToString(iter + 1) + "_pl");
+                                break;
+                            case "german":
+                                read_node = this.form_VZ.CurXML.BP_conf_file.SelectSingleNode("VZ_settings_file/All_settings/Device_" + Convert.ToString(this.current_application) + "/Unit_" + Convert.ToString(this.current_unit) + "/Categories/Category_" + Convert.ToString(this.form_VZ.CurGUI.state_of_guide) + "/Name_item_" + Convert.ToString(iter + 1) + "_ger");
+                                break;
+                            case "hungarian":
+                                read_node = this.form_VZ.CurXML.BP_conf_file.SelectSingleNode("VZ_settings_file/All_settings/Device_" + Convert.ToString(this.current_application) + "/Unit_" + Convert.ToString(this.current_unit) + "/Categories/Category_" + Convert.ToString(this.form_VZ.CurGUI.state_of_guide) + "/Name_item_" + Convert.ToString(iter + 1) + "_hun");
                                 break;
                         }
                         this.form_VZ.listBox_select.Items.Add(read_node.InnerText);

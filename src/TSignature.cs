@@ -165,6 +165,7 @@ namespace WindowsFormsApplication1
                     // Blocks the UI thread until the tool exits, so the form does not repaint or
                     // respond until then; the green labels set above show only after that.
                     process_start.WaitForExit(); //ожидание окончания работы процесса
+                    process_start.Dispose();
                     form_VZ.CurReport.Write_to_Info("End process: " + start_setup.FileName);
                     form_VZ.CurReport.write_divider_to_info();
                     form_VZ.label_run_process.ForeColor = System.Drawing.Color.Silver; //возвращаем серый цвет
@@ -178,6 +179,8 @@ namespace WindowsFormsApplication1
                     // Without waiting, "End process" is logged as soon as the process is launched,
                     // and the run label stays green afterwards.
                     form_VZ.CurReport.Write_to_Info("End process: " + start_setup.FileName);
+                    if (process_start != null)
+                        process_start.Dispose();
                     return true;
                 }
             }

@@ -289,7 +289,7 @@ namespace WindowsFormsApplication1
             {
                 // Any exception, including a missing Last_licence_file element, ends here with
                 // false. current_language may already hold the new value.
-                MessageBox.Show(form_VZ.CurLan.text_report_error20 + "  "+ settings_file, form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(form_VZ.CurLan.text_report_error20 + "  "+ form_VZ.CurBin.Data_path + "\\settings.xml", form_VZ.CurLan.text_title2, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -410,6 +410,11 @@ namespace WindowsFormsApplication1
                 writer.WriteStartElement("VZ_settings_file");
                 writer.WriteStartElement("All_settings");
 
+                // Load_BP_configuration accepts the file only with this version.
+                writer.WriteStartElement("Version");
+                writer.WriteString(configuration_version);
+                writer.WriteEndElement();
+
                 //languages
                 writer.WriteStartElement("Available_language");
 
@@ -419,11 +424,11 @@ namespace WindowsFormsApplication1
                 writer.WriteValue(2);
                 writer.WriteEndElement();
 
-                writer.WriteStartElement("language_1");
+                writer.WriteStartElement("Language_1");
                 writer.WriteString("czech");
                 writer.WriteEndElement();
 
-                writer.WriteStartElement("language_2");
+                writer.WriteStartElement("Language_2");
                 writer.WriteString("english");
                 writer.WriteEndElement();
 

@@ -58,6 +58,25 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Category_items_are_named_in_german_when_german_is_the_language()
+        {
+            using (App app = new App())
+            {
+                TGUI gui = app.Form.CurGUI;
+                System.Xml.XmlDocument catalogue = app.Form.CurXML.BP_conf_file;
+                System.Xml.XmlNode category = catalogue.SelectSingleNode("VZ_settings_file/All_settings/Device_1/Unit_1/Categories/Category_1");
+                foreach (int item in new[] { 1, 2 })
+                {
+                    category.AppendChild(catalogue.CreateElement("Name_item_" + item + "_ger")).InnerText = "Variante " + item;
+                }
+                app.Form.CurXML.current_language = "german";
+                gui.current_application = gui.current_unit = gui.state_of_guide = 1;
+                Assert.True(gui.Fill_categories_listbox());
+                Assert.Equal(new object[] { "Variante 1", "Variante 2" }, app.Form.listBox_select.Items.Cast<object>());
+            }
+        }
+
+        [Fact]
         public void Unit_with_two_requests_runs_both_passes()
         {
             using (App app = new App())

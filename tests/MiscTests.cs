@@ -112,6 +112,24 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Configuration_tab_keeps_a_software_mode_and_a_workstation_at_once()
+        {
+            using (App app = new App())
+            {
+                Designer_control<TabControl>(app.Form, "mainTabControl").SelectedIndex = 1;
+                RadioButton service_software = Designer_control<RadioButton>(app.Form, "radioButton_eSW");
+                RadioButton workstation_2 = Designer_control<RadioButton>(app.Form, "radioButton_sOrder");
+                service_software.PerformClick();
+                workstation_2.PerformClick();
+                Assert.True(service_software.Checked);
+                Assert.True(workstation_2.Checked);
+                Designer_control<RadioButton>(app.Form, "radioButton_default").PerformClick();
+                Assert.False(service_software.Checked);
+                Assert.True(workstation_2.Checked);
+            }
+        }
+
+        [Fact]
         public void About_shows_the_info_tab_with_the_version_and_OK_returns()
         {
             using (App app = new App())

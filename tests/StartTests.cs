@@ -26,6 +26,28 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Default_catalogue_written_by_the_program_loads_again()
+        {
+            string catalogue = Path.Combine(App.Program_folder, "BP_configuration.xml");
+            string shipped = File.ReadAllText(catalogue);
+            try
+            {
+                using (App app = new App())
+                {
+                    app.Form.CurXML.creat_XML();
+                    Assert.True(app.Form.CurXML.Load_BP_configuration());
+                    Assert.Equal(1, app.Form.CurXML.count_device);
+                    Assert.True(app.Form.CurXML.available_english);
+                    Assert.Empty(app.Boxes.Texts);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(catalogue, shipped);
+            }
+        }
+
+        [Fact]
         public void Catalogue_changed_after_its_hash_was_made_is_refused_and_the_program_closes()
         {
             string catalogue = Path.Combine(App.Program_folder, "BP_configuration.xml");
