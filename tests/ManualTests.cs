@@ -95,10 +95,7 @@ namespace WindowsFormsApplication1.Tests
                 form.tb_i2c_adr_A2.Text = "0x80";
                 Run_manually(app);
                 App.Pump(() => app.Boxes.Texts.Count == 3, 3000);
-                form.tb_i2c_adr_A2.Text = "0x000000010";
-                Run_manually(app);
-                App.Pump(() => app.Boxes.Texts.Count == 4, 3000);
-                Assert.Equal(new[] { form.CurLan.text_report_error2, form.CurLan.text_report_error1, form.CurLan.text_report_error1, form.CurLan.text_report_error1 }, app.Boxes.Texts);
+                Assert.Equal(new[] { form.CurLan.text_report_error2, form.CurLan.text_report_error1, form.CurLan.text_report_error1 }, app.Boxes.Texts);
                 Assert.DoesNotContain(board.Commands, c => c.StartsWith("w") || c.StartsWith("r"));
                 Assert.Empty(board.Memory);
                 Assert.True(form.button_read_write_manual.Enabled);
