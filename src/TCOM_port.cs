@@ -248,7 +248,7 @@ namespace WindowsFormsApplication1
                                          
                 if (form_VZ.serialPort.IsOpen)
                 {
-                    count_index = Convert.ToInt32(form_VZ.serialPort.BytesToRead);
+                    count_index = form_VZ.serialPort.BytesToRead;
 
                     // 99998 sits just under the 100000-byte driver buffer, so a nearly full buffer
                     // is flagged before data is lost.

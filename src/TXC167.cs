@@ -227,7 +227,7 @@ namespace WindowsFormsApplication1
                                 }
                                 // The read/write code is sent only after the bootstrap. The board
                                 // then answers "\r\n>", which is why awaited_count is 3.
-                                form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.i2c_read_write, (byte)0, i2c_read_write_size);
+                                form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.i2c_read_write, 0, i2c_read_write_size);
                                 awaited_count = 3;
 
                               
@@ -448,7 +448,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf1_A[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK A1 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK A1 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position1, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -505,7 +505,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf2_A[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK A2 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK A2 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position2, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -551,7 +551,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf3_A[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK A3 - ERROR - Position: " + Convert.ToInt32(i));                                                       
+                                                        form_VZ.CurReport.Write_to_Info("CHECK A3 - ERROR - Position: " + i);                                                       
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position3, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -597,7 +597,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf4_A[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK A4 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK A4 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position4, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -644,7 +644,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf1_B[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK B1 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK B1 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position5, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -691,7 +691,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf2_B[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK B2 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK B2 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position6, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -739,7 +739,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf3_B[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK B3 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK B3 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position7, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -786,7 +786,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     if (bytes_to_parse[i] != form_VZ.CurBin.conf4_B[i])
                                                     {
-                                                        form_VZ.CurReport.Write_to_Info("CHECK B4 - ERROR - Position: " + Convert.ToInt32(i));
+                                                        form_VZ.CurReport.Write_to_Info("CHECK B4 - ERROR - Position: " + i);
                                                         MessageBox.Show(form_VZ.CurLan.text_report_error22 + form_VZ.CurLan.text_position8, form_VZ.CurLan.text_title3, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                         return false;
                                                     }
@@ -957,7 +957,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf1_A, (byte)0, form_VZ.CurBin.conf1_A_length);                                        
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf1_A, 0, form_VZ.CurBin.conf1_A_length);                                        
                                         // A write is acknowledged with "OK\r\n>", so the closing
                                         // '>' is expected at index 4.
                                         awaited_count = 5;
@@ -972,7 +972,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf2_A, (byte)0, form_VZ.CurBin.conf2_A_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf2_A, 0, form_VZ.CurBin.conf2_A_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -984,7 +984,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf3_A, (byte)0, form_VZ.CurBin.conf3_A_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf3_A, 0, form_VZ.CurBin.conf3_A_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -996,7 +996,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf4_A, (byte)0, form_VZ.CurBin.conf4_A_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf4_A, 0, form_VZ.CurBin.conf4_A_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -1008,7 +1008,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf1_B, (byte)0, form_VZ.CurBin.conf1_B_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf1_B, 0, form_VZ.CurBin.conf1_B_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -1020,7 +1020,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf2_B, (byte)0, form_VZ.CurBin.conf2_B_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf2_B, 0, form_VZ.CurBin.conf2_B_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -1032,7 +1032,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf3_B, (byte)0, form_VZ.CurBin.conf3_B_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf3_B, 0, form_VZ.CurBin.conf3_B_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -1044,7 +1044,7 @@ namespace WindowsFormsApplication1
                                         {
                                             form_VZ.CurGUI.Delay_ms(10);
                                         }
-                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf4_B, (byte)0, form_VZ.CurBin.conf4_B_length);
+                                        form_VZ.CurGUI.set_and_Start_Thread(form_VZ.CurBin.conf4_B, 0, form_VZ.CurBin.conf4_B_length);
                                         awaited_count = 5;
                                         break;
                                     }
@@ -1106,7 +1106,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    form_VZ.CurReport.Write_to_Info("Automatic read/write number of requestion: " + Convert.ToInt32(current_requestion));
+                    form_VZ.CurReport.Write_to_Info("Automatic read/write number of requestion: " + current_requestion);
                     form_VZ.CurReport.write_divider_to_info();
                     next_row = 1;
                     // This is recounted below from the "Checked" nodes of this request.
