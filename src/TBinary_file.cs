@@ -1057,9 +1057,6 @@ namespace WindowsFormsApplication1
         public bool Delete_File(string path, string name, string extension)
         {
             string text_title = form_VZ.CurLan.text_title2;
-            string text_report_error10 = form_VZ.CurLan.text_report_error38;
-            string text_report_error11 = form_VZ.CurLan.text_report_error38;
-            string text_report_error12 = form_VZ.CurLan.text_report_error38;
             try
             {
                 if(File.Exists(path + "\\" + name + "." + extension))
@@ -1072,17 +1069,17 @@ namespace WindowsFormsApplication1
             }
             catch(ArgumentException)
             {
-                MessageBox.Show(text_report_error10, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(form_VZ.CurLan.text_report_error38, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
             catch(NotSupportedException)
             {
-                MessageBox.Show(text_report_error11, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(form_VZ.CurLan.text_report_error38, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
             catch
             {
-                MessageBox.Show(text_report_error12, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(form_VZ.CurLan.text_report_error38, text_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
         }

@@ -51,17 +51,15 @@ namespace WindowsFormsApplication1
 
         public bool Open_COM_Port(string number_com, int baud_rate)
         {
-            string comport_number = number_com;
-
             try
             {
-                form_VZ.serialPort.PortName = comport_number;
+                form_VZ.serialPort.PortName = number_com;
                 form_VZ.serialPort.BaudRate = baud_rate;
                 // Set before Open so the driver buffer is sized when the port opens;
                 // new_received_byte reports an overflow once the pending count passes 99998.
                 form_VZ.serialPort.ReadBufferSize = 100000;
                 form_VZ.serialPort.Open();
-                form_VZ.CurReport.Write_to_Info("COM Port " + comport_number + " is OPEN");
+                form_VZ.CurReport.Write_to_Info("COM Port " + number_com + " is OPEN");
                 // The COM timer is started only after a successful Open, so the polling in
                 // new_received_byte never sees a port that was never opened.
                 form_VZ.CurGUI.enable_COM_timer();
@@ -71,7 +69,7 @@ namespace WindowsFormsApplication1
 
             catch
             {
-                form_VZ.CurReport.Write_to_Info("COM Port " + comport_number + " can't OPEN - catch");
+                form_VZ.CurReport.Write_to_Info("COM Port " + number_com + " can't OPEN - catch");
                 return false;
             }
           

@@ -529,7 +529,6 @@ namespace WindowsFormsApplication1
             catch
             {
                 this.form_VZ.label_error.ForeColor = Color.Red;
-                this.form_VZ.label_error.ForeColor = Color.Red;
                 this.form_VZ.CurReport.Write_to_Info("WASN'T initialization path for dialog");
                 this.form_VZ.CurReport.write_divider_to_info();
             }

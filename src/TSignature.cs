@@ -147,8 +147,6 @@ namespace WindowsFormsApplication1
 
             // vars for catch error
             string title_error = form_VZ.CurLan.text_title5;
-            string begin_report_error = form_VZ.CurLan.text_report_error39;
-            string end_report_error;
 
             try
             {
@@ -189,8 +187,7 @@ namespace WindowsFormsApplication1
             {
                 // Every failure branch shows the same text_report_error39 message. The separate
                 // catches differ only in type, so merging them would not change behaviour.
-                end_report_error = begin_report_error;
-                MessageBox.Show(end_report_error, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(form_VZ.CurLan.text_report_error39, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 form_VZ.label_run_process.ForeColor = System.Drawing.Color.Silver;
                 form_VZ.label_error.ForeColor = System.Drawing.Color.Red;
@@ -199,8 +196,7 @@ namespace WindowsFormsApplication1
             // аргумент вызвает исключение
             catch (System.ArgumentNullException)
             {
-                end_report_error = form_VZ.CurLan.text_report_error39;
-                MessageBox.Show(end_report_error, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(form_VZ.CurLan.text_report_error39, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 form_VZ.label_run_process.ForeColor = System.Drawing.Color.Silver;
                 form_VZ.label_error.ForeColor = System.Drawing.Color.Red;
@@ -209,8 +205,7 @@ namespace WindowsFormsApplication1
             // недопустимая операция при запуске процесса
             catch (System.InvalidOperationException)
             {
-                end_report_error = form_VZ.CurLan.text_report_error39;
-                MessageBox.Show(end_report_error, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(form_VZ.CurLan.text_report_error39, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 form_VZ.label_run_process.ForeColor = System.Drawing.Color.Silver;
                 form_VZ.label_error.ForeColor = System.Drawing.Color.Red;
@@ -219,8 +214,7 @@ namespace WindowsFormsApplication1
             // не смогли запустить процесс 
             catch
             {
-                end_report_error = form_VZ.CurLan.text_report_error39;
-                MessageBox.Show(end_report_error, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(form_VZ.CurLan.text_report_error39, title_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 form_VZ.label_run_process.ForeColor = System.Drawing.Color.Silver;
                 form_VZ.label_error.ForeColor = System.Drawing.Color.Red;
