@@ -37,8 +37,8 @@ namespace WindowsFormsApplication1
         public byte[] data_for_transmit = new byte[100000];
         private Thread save_thread;
 
-        private object synLockOne = new object();
-        private object synLockTwo = new object();
+        private object send_lock = new object();
+        private object receive_lock = new object();
 
 
     public TCOM_port(Form_VZ form_VZ)
@@ -118,7 +118,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public bool Test_COM_port()
         {
-            bool new_com_port;
+            bool known_com_port;
             int count_of_bufor = 0;
             
             try
@@ -146,18 +146,16 @@ namespace WindowsFormsApplication1
 
                 for (int i_all_com_test = 0; i_all_com_test < count_of_bufor; i_all_com_test++)
                 {
-                    new_com_port = false;
+                    known_com_port = false;
 
                     for (int j_all_com_start = 0; j_all_com_start < read_count; j_all_com_start++)
                     {
-                        // Despite its name, new_com_port is true when the name is already known;
-                        // false means a newly appeared port.
                         if (all_com_ports_test[i_all_com_test] == all_com_ports_start[j_all_com_start])
-                        { new_com_port = true; break; }
+                        { known_com_port = true; break; }
                     }
                 
 
-                    if (new_com_port == false)
+                    if (known_com_port == false)
                     {
                         form_VZ.CurGUI.possibility_change_password(false);
                         form_VZ.CurGUI.Delay_ms(100); 
@@ -393,9 +391,9 @@ namespace WindowsFormsApplication1
             try
             {
           
-                // synLockOne keeps two send threads from writing the shared buffer section at the
+                // send_lock keeps two send threads from writing the shared buffer section at the
                 // same time.
-                lock(synLockOne)
+                lock(send_lock)
                 {         
                      form_VZ.serialPort.Write(data_for_transmit, offset_for_transmit, length_for_transmit);
                      sending_terminate = true;
@@ -434,9 +432,9 @@ namespace WindowsFormsApplication1
 
             try
             {
-                // synLockTwo keeps two reader threads started by successive timer ticks from
+                // receive_lock keeps two reader threads started by successive timer ticks from
                 // filling the array together.
-                lock(synLockTwo)
+                lock(receive_lock)
                 {
                     if (form_VZ.serialPort.BytesToRead != 0)
                     {

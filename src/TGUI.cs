@@ -52,7 +52,7 @@ namespace WindowsFormsApplication1
         /// Number of bytes last copied into command_array. The same count is used as the length of
         /// each packet.
         /// </summary>
-        protected int i_ca;                // index command_array
+        protected int index_command_array;
         string packet;
         string check_packet;
         public int state_of_guide;
@@ -150,7 +150,7 @@ namespace WindowsFormsApplication1
         /// Makes sure only one caller at a time sets up the transmit fields and starts the send
         /// thread.
         /// </summary>
-        private Object synLockFour = new Object();
+        private Object start_send_lock = new Object();
         
         /// <summary>
         /// The constructor starts on row 1 with no pending reply and resets the request counter. It
@@ -1159,11 +1159,11 @@ namespace WindowsFormsApplication1
 
                 // Writes the ASCII bytes of the packet from index 0. Bytes after packet_length are
                 // left as they were and are not sent.
-                this.i_ca = 0;
+                this.index_command_array = 0;
                 foreach (Char c in this.packet.ToCharArray())
                 {
-                    this.command_array[this.i_ca] = Convert.ToByte(c);
-                    this.i_ca++;
+                    this.command_array[this.index_command_array] = Convert.ToByte(c);
+                    this.index_command_array++;
                 }
 
                 // The counter goes up for every request, including the second pass. It drives both
@@ -1352,12 +1352,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void check_writed_values()
         {
-            this.i_ca = 0;
+            this.index_command_array = 0;
             this.form_VZ.CurXC167.Watchdog_on(25);
             foreach (Char c in this.check_packet.ToCharArray())
             {
-                this.command_array[this.i_ca] = Convert.ToByte(c);
-                this.i_ca++;
+                this.command_array[this.index_command_array] = Convert.ToByte(c);
+                this.index_command_array++;
             }
             // check_packet is only filled in write mode. In read mode it is empty, so zero bytes
             // would be sent.
@@ -1414,11 +1414,11 @@ namespace WindowsFormsApplication1
         {
             this.form_VZ.CurXC167.Watchdog_on(25);
             this.packet = "\\ch " + Convert.ToString(channel_num) + "\r\n";
-            this.i_ca = 0;
+            this.index_command_array = 0;
             foreach (Char c in this.packet.ToCharArray())
             {
-                command_array[i_ca] = Convert.ToByte(c);
-                i_ca++;
+                command_array[index_command_array] = Convert.ToByte(c);
+                index_command_array++;
             }
             if (channel_num == 0)
                 this.form_VZ.CurReport.Write_to_Info("Request to change channel to A");
@@ -2720,7 +2720,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void set_and_Start_Thread(byte[] in_array, int in_offset, int in_length)
         {
-            lock (this.synLockFour)
+            lock (this.start_send_lock)
             {
                 try
                 {
@@ -2747,40 +2747,40 @@ namespace WindowsFormsApplication1
         /// </summary>
         public int compute_all_checked()
         {
-            int temp = 0;
+            int count_checked = 0;
             if (this.form_VZ.check_A_1.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_A_2.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_A_3.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_A_4.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_B_1.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_B_2.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_B_3.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
             if (this.form_VZ.check_B_4.Checked == true)
             {
-                temp++;
+                count_checked++;
             }
-            return temp;
+            return count_checked;
         }
 
         /// <summary>

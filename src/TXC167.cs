@@ -82,7 +82,7 @@ namespace WindowsFormsApplication1
         public volatile bool configuration_runs;
 
         //others
-        public int index_b_t_p;
+        public int index_bytes_to_parse;
         public string send_address;
         public string send_offset;
         public string send_length;        
@@ -185,12 +185,12 @@ namespace WindowsFormsApplication1
             form_VZ.CurReport.write_divider_to_info();
             Stopwatch sw = new Stopwatch();
             sw.Start();
-            index_b_t_p = 0;
+            index_bytes_to_parse = 0;
             form_VZ.CurReport.Write_to_Info("-| NEW BYTES FOR PARSE |-");
             form_VZ.CurReport.Write_to_Info("Begin parsing");            
-            // Every case must advance index_b_t_p or change CurState to one that does, or this
+            // Every case must advance index_bytes_to_parse or change CurState to one that does, or this
             // loop never ends.
-            while (index_b_t_p < form_VZ.CurCOM.length_received_array)
+            while (index_bytes_to_parse < form_VZ.CurCOM.length_received_array)
             {
                 switch (CurState)
                 {
@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
                             form_VZ.CurReport.Write_to_Info("State_communication.WAIT_TO_ACK");
                             // Only the 0xD5 acknowledgement moves on. Any other byte is logged and
                             // skipped, and the state stays WAIT_TO_ACK.
-                            if (bytes_to_parse[index_b_t_p] == 0xD5)
+                            if (bytes_to_parse[index_bytes_to_parse] == 0xD5)
                             {
                                 CurState = State_communication.WAIT_PROMPT1;
                                 //Start step: Bootstrap loading
@@ -238,14 +238,14 @@ namespace WindowsFormsApplication1
                                 form_VZ.CurReport.Write_to_Info("XC167 wasn't found");
                                 form_VZ.label_XC167.ForeColor = Color.Silver;
                             }
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
                             break;
                         }
                     case State_communication.WAIT_PROMPT1:
                         {
                             form_VZ.CurReport.Write_to_Info("State_communication.WAIT_PROMPT1");
                             //Wait prompa cr
-                            if (bytes_to_parse[index_b_t_p] == 0x0D)
+                            if (bytes_to_parse[index_bytes_to_parse] == 0x0D)
                             {                                
                                 CurState = State_communication.WAIT_PROMPT2;
                             }
@@ -255,13 +255,13 @@ namespace WindowsFormsApplication1
                                 form_VZ.CurReport.Write_to_Info("Bootstrap wasn't loaded");
                                 form_VZ.label_XC167_boot.ForeColor = Color.Silver;
                             }
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
                             break;
                         }
                     case State_communication.WAIT_PROMPT2:
                         {
                             //Wait prompa li
-                            if (bytes_to_parse[index_b_t_p] == 0x0A)
+                            if (bytes_to_parse[index_bytes_to_parse] == 0x0A)
                             {                                
                                 CurState = State_communication.WAIT_PROMPT3;
                             }
@@ -271,7 +271,7 @@ namespace WindowsFormsApplication1
                                 form_VZ.CurReport.Write_to_Info("Bootstrap wasn't loaded");
                                 form_VZ.label_XC167_boot.ForeColor = Color.Silver;
                             }
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
                             break;
                         }
 
@@ -282,7 +282,7 @@ namespace WindowsFormsApplication1
                             // The '>' counts only if it is the last expected byte of this batch.
                             // With awaited_count 3, that means index 2, so a batch of exactly
                             // "\r\n>".
-                            if (bytes_to_parse[index_b_t_p] == 0x3E && (awaited_count - 1) == index_b_t_p)
+                            if (bytes_to_parse[index_bytes_to_parse] == 0x3E && (awaited_count - 1) == index_bytes_to_parse)
                             {
                                 Watchdog_off(); 
                                 // The baud rate is raised only after the loaded code has answered
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
                                 form_VZ.label_XC167_boot.ForeColor = Color.Silver;
                                 
                             }
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
                             break;
                         }
 
@@ -330,101 +330,101 @@ namespace WindowsFormsApplication1
                     // trailer, and a CR while send_requestion is set may start the "\r\n..." call.
                     case State_communication.READ_BYTE:                        
                         //Read requestion and save to array for writing to file
-                        if(bytes_to_parse[index_b_t_p] == 79) // O
+                        if(bytes_to_parse[index_bytes_to_parse] == 79) // O
                         {
                             CurState = State_communication.WAIT_ACK_D1;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        else if (bytes_to_parse[index_b_t_p] == 13 && send_requestion == true) // CR
+                        else if (bytes_to_parse[index_bytes_to_parse] == 13 && send_requestion == true) // CR
                         {                            
                             CurState = State_communication.WAIT_CALL2;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];                            
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];                            
                             
                         }
                         else
                         {
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     // WAIT_ACK_D1 to WAIT_ACK_D4 match "K", CR, LF and ">" after an 'O'. A new 'O'
                     // restarts the match and any other byte falls back to data, so an 'O' or "OK"
                     // inside the data does not end the block early.
                     case State_communication.WAIT_ACK_D1:
                         //Wait K
-                        if (bytes_to_parse[index_b_t_p] == 75) // K
+                        if (bytes_to_parse[index_bytes_to_parse] == 75) // K
                         {
                             CurState = State_communication.WAIT_ACK_D2;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];                            
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];                            
                         }
-                        else if (bytes_to_parse[index_b_t_p] == 79) // O
+                        else if (bytes_to_parse[index_bytes_to_parse] == 79) // O
                         {                            
                             CurState = State_communication.WAIT_ACK_D1;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     case State_communication.WAIT_ACK_D2:
                         //Wait cr
-                        if (bytes_to_parse[index_b_t_p] == 0x0D)
+                        if (bytes_to_parse[index_bytes_to_parse] == 0x0D)
                         {
                             CurState = State_communication.WAIT_ACK_D3;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        else if (bytes_to_parse[index_b_t_p] == 79) // O
+                        else if (bytes_to_parse[index_bytes_to_parse] == 79) // O
                         {
                             CurState = State_communication.WAIT_ACK_D1;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     case State_communication.WAIT_ACK_D3:
                         //Wait ln
-                        if (bytes_to_parse[index_b_t_p] == 0x0A)
+                        if (bytes_to_parse[index_bytes_to_parse] == 0x0A)
                         {
                             CurState = State_communication.WAIT_ACK_D4;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        else if (bytes_to_parse[index_b_t_p] == 79) // O
+                        else if (bytes_to_parse[index_bytes_to_parse] == 79) // O
                         {
                             CurState = State_communication.WAIT_ACK_D1;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     case State_communication.WAIT_ACK_D4:
                         //Wait prompt
                         form_VZ.CurReport.Write_to_Info("State_communication.WAIT_ACK_D4");
                         // The prompt ends the block only at index awaited_count - 1. A '>'
                         // anywhere else in the batch is treated as data.
-                        if (bytes_to_parse[index_b_t_p] == 0x3E && (awaited_count - 1) == index_b_t_p)
+                        if (bytes_to_parse[index_bytes_to_parse] == 0x3E && (awaited_count - 1) == index_bytes_to_parse)
                         {
                             
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                             Watchdog_off();
-                            // The index is advanced here, before the row handling, so index_b_t_p
+                            // The index is advanced here, before the row handling, so index_bytes_to_parse
                             // - 5 below is the data length without the trailing "OK\r\n>". For
                             // example, 100 data bytes give index 105 and 100 bytes saved.
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
 
                             // Rows 1 to 8 are A1 to A4 and B1 to B4. Rows 20 and 21 are the
                             // channel selection answers.
@@ -469,7 +469,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_A1 = Environment.CurrentDirectory + "\\default_A1.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_A1, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_A1, index_bytes_to_parse - 5, xc167_received_byte);
                                             }
                                             // Advances to the next row. It clears the wait flag
                                             // before check_all_checkbox, so the next checked row
@@ -522,7 +522,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_A2 = Environment.CurrentDirectory + "\\default_A2.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_A2, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_A2, index_bytes_to_parse - 5, xc167_received_byte);
                                             }
                                             form_VZ.CurGUI.current_row = form_VZ.CurGUI.current_row + 1;
                                             form_VZ.CurGUI.wait_to_ack_from_previous = false;
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_A3 = Environment.CurrentDirectory + "\\default_A3.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_A3, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_A3, index_bytes_to_parse - 5, xc167_received_byte);
                                             }
                                             form_VZ.CurGUI.current_row = form_VZ.CurGUI.current_row + 1;
                                             form_VZ.CurGUI.wait_to_ack_from_previous = false;
@@ -614,7 +614,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_A4 = Environment.CurrentDirectory + "\\default_A4.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_A4, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_A4, index_bytes_to_parse - 5, xc167_received_byte);
                                                 
                                                 
                                             }
@@ -661,7 +661,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_B1 = Environment.CurrentDirectory + "\\default_B1.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_B1, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_B1, index_bytes_to_parse - 5, xc167_received_byte);
                                                 
                                                 
                                             }
@@ -708,7 +708,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_B2 = Environment.CurrentDirectory + "\\default_B2.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_B2, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_B2, index_bytes_to_parse - 5, xc167_received_byte);
                                                 
                                                 
                                             }
@@ -756,7 +756,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_B3 = Environment.CurrentDirectory + "\\default_B3.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_B3, index_b_t_p - 5, xc167_received_byte);                                               
+                                                form_VZ.CurBin.Save_file(save_file_B3, index_bytes_to_parse - 5, xc167_received_byte);                                               
                                                 
                                             }
                                             form_VZ.CurGUI.current_row = form_VZ.CurGUI.current_row + 1;
@@ -803,7 +803,7 @@ namespace WindowsFormsApplication1
                                                 {
                                                     save_file_B4 = Environment.CurrentDirectory + "\\default_B4.bin";
                                                 }
-                                                form_VZ.CurBin.Save_file(save_file_B4, index_b_t_p - 5, xc167_received_byte);
+                                                form_VZ.CurBin.Save_file(save_file_B4, index_bytes_to_parse - 5, xc167_received_byte);
                                                 // Row 8 always wraps back to row 1, whether it was a
                                                 // check or a plain read.
                                                 form_VZ.CurGUI.current_row = 1;
@@ -867,76 +867,76 @@ namespace WindowsFormsApplication1
                                         break;
                                     }//-------------------------------------------------------------------------
                             }
-                            form_VZ.CurReport.Write_to_Info("Count correct received bytes (state ACK_D4): " + Convert.ToString(index_b_t_p));
+                            form_VZ.CurReport.Write_to_Info("Count correct received bytes (state ACK_D4): " + Convert.ToString(index_bytes_to_parse));
                         }
-                        else if (bytes_to_parse[index_b_t_p] == 79) // O
+                        else if (bytes_to_parse[index_bytes_to_parse] == 79) // O
                         {
                             CurState = State_communication.WAIT_ACK_D1;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                             // The index is advanced only in this branch and in the success branch,
                             // because the 'O' branch deliberately re-reads its byte.
-                            index_b_t_p++;
+                            index_bytes_to_parse++;
                         }
                         break;
                     case State_communication.WAIT_CALL2:
                         //Wait ln
-                        if (bytes_to_parse[index_b_t_p] == 0x0A)
+                        if (bytes_to_parse[index_bytes_to_parse] == 0x0A)
                         {
                             CurState = State_communication.WAIT_CALL3;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     // WAIT_CALL2 to WAIT_CALL5 match the rest of "\r\n...". The last dot must be
                     // at index awaited_count - 1 before the row's file is sent.
                     case State_communication.WAIT_CALL3:
                         //Wait 1.
-                        if (bytes_to_parse[index_b_t_p] == 46 && send_requestion == true)
+                        if (bytes_to_parse[index_bytes_to_parse] == 46 && send_requestion == true)
                         {
                             CurState = State_communication.WAIT_CALL4;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     case State_communication.WAIT_CALL4:
                         //Wait 2.
-                        if (bytes_to_parse[index_b_t_p] == 46 && send_requestion == true)
+                        if (bytes_to_parse[index_bytes_to_parse] == 46 && send_requestion == true)
                         {
                             CurState = State_communication.WAIT_CALL5;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
                         else
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                     case State_communication.WAIT_CALL5:
                         //Wait 3.
                         form_VZ.CurReport.Write_to_Info("WAIT_CALL5");                        
-                        form_VZ.CurReport.Write_to_Info("Index b_t_p: " + Convert.ToString(index_b_t_p));
+                        form_VZ.CurReport.Write_to_Info("Index b_t_p: " + Convert.ToString(index_bytes_to_parse));
                         form_VZ.CurReport.Write_to_Info("Awaited_count - 1: " + Convert.ToString(awaited_count - 1));
-                        if (bytes_to_parse[index_b_t_p] == 46 && send_requestion == true && (awaited_count - 1) == index_b_t_p)
+                        if (bytes_to_parse[index_bytes_to_parse] == 46 && send_requestion == true && (awaited_count - 1) == index_bytes_to_parse)
                         {
                             Watchdog_off();
                             form_VZ.CurReport.Write_to_Info("CALL OK");
@@ -944,7 +944,7 @@ namespace WindowsFormsApplication1
                             // longer taken as a new call.
                             send_requestion = false;
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                             switch (form_VZ.CurGUI.current_row)
                             {
                                 case 1://---------------------01---------------------------------------------------------------
@@ -1056,9 +1056,9 @@ namespace WindowsFormsApplication1
                         {
                             /*there can be wrong ACKs for example $$KOK*/
                             CurState = State_communication.READ_BYTE;
-                            xc167_received_byte[index_b_t_p] = bytes_to_parse[index_b_t_p];
+                            xc167_received_byte[index_bytes_to_parse] = bytes_to_parse[index_bytes_to_parse];
                         }
-                        index_b_t_p++;
+                        index_bytes_to_parse++;
                         break;
                 }
 
@@ -1069,13 +1069,13 @@ namespace WindowsFormsApplication1
             
             // This is time spent parsing this batch, including any delays and waits inside it.
             long parseTime = sw.ElapsedMilliseconds;
-            form_VZ.CurReport.Write_to_Info("Count received bytes: " + Convert.ToString(index_b_t_p));
+            form_VZ.CurReport.Write_to_Info("Count received bytes: " + Convert.ToString(index_bytes_to_parse));
             form_VZ.CurReport.Write_to_Info("Time from first parse byte to end function : " + Convert.ToString(parseTime) + " ms");
             form_VZ.CurReport.Write_to_Info("-| END PARSING RECEIVED BYTES |-");
             form_VZ.CurReport.write_divider_to_info();
             // The index is reset only on a complete parse. The early false returns leave it at the
             // failing position.
-            index_b_t_p = 0;
+            index_bytes_to_parse = 0;
             
             
             return true;
@@ -1088,7 +1088,7 @@ namespace WindowsFormsApplication1
             // Both flags are local to this call, so each converter runs at most once per call,
             // however many rows ask for it.
             bool cmem_converted = false;
-            bool app_converted_temp = false;
+            bool app_converted = false;
             // These are cleared first so request 1 or 2 can fill them. Any other request number
             // leaves them empty.
             app_file_1 = "";
@@ -1338,7 +1338,7 @@ namespace WindowsFormsApplication1
                                 // requires convert_to_bin "true".
                                 if (use_dmf == "true" & cmem_converted == true)
                                 {
-                                    if (app_converted_temp == false)
+                                    if (app_converted == false)
                                     {
                                         if (form_VZ.CurSignature.Set_Process_Settings(form_VZ.CurSignature.process_CMEM_creator, form_VZ.CurBin.Application_path + "\\exe_files\\CMemCreator.exe", cmemcreator_arg_file_1+ " " + cmemcreator_arg_file_2+ " "+ cmemcreator_arg_file_3, 0) == false)
                                         {
@@ -1352,7 +1352,7 @@ namespace WindowsFormsApplication1
                                             form_VZ.CurReport.write_divider_to_info();
                                             throw new System.ArgumentException();
                                         }
-                                        app_converted_temp = true;
+                                        app_converted = true;
                                     }
                                 }
                                 else if (use_dmf == "false")
@@ -1418,7 +1418,7 @@ namespace WindowsFormsApplication1
 
                                 if (use_dmf == "true" & cmem_converted == true)
                                 {
-                                    if (app_converted_temp == false)
+                                    if (app_converted == false)
                                     {
                                         if (form_VZ.CurSignature.Set_Process_Settings(form_VZ.CurSignature.process_CMEM_creator, form_VZ.CurBin.Application_path + "\\exe_files\\CMemCreator.exe", cmemcreator_arg_file_1 + " " + cmemcreator_arg_file_2 + " " + cmemcreator_arg_file_3, 0) == false)
                                         {
@@ -1432,7 +1432,7 @@ namespace WindowsFormsApplication1
                                             form_VZ.CurReport.write_divider_to_info();
                                             throw new System.ArgumentException();
                                         }
-                                        app_converted_temp = true;
+                                        app_converted = true;
                                     }
                                 }
                                 else if (use_dmf == "false")
@@ -1499,7 +1499,7 @@ namespace WindowsFormsApplication1
 
                                 if (use_dmf == "true" & cmem_converted == true)
                                 {
-                                    if (app_converted_temp == false)
+                                    if (app_converted == false)
                                     {
                                         if (form_VZ.CurSignature.Set_Process_Settings(form_VZ.CurSignature.process_CMEM_creator, form_VZ.CurBin.Application_path + "\\exe_files\\CMemCreator.exe", cmemcreator_arg_file_1 + " " + cmemcreator_arg_file_2 + " " + cmemcreator_arg_file_3, 0) == false)
                                         {
@@ -1513,7 +1513,7 @@ namespace WindowsFormsApplication1
                                             form_VZ.CurReport.write_divider_to_info();
                                             throw new System.ArgumentException();
                                         }
-                                        app_converted_temp = true;
+                                        app_converted = true;
                                     }
                                 }
                                 else if (use_dmf == "false")
@@ -1579,7 +1579,7 @@ namespace WindowsFormsApplication1
 
                                 if (use_dmf == "true" & cmem_converted == true)
                                 {
-                                    if (app_converted_temp == false)
+                                    if (app_converted == false)
                                     {
                                         if (form_VZ.CurSignature.Set_Process_Settings(form_VZ.CurSignature.process_CMEM_creator, form_VZ.CurBin.Application_path + "\\exe_files\\CMemCreator.exe", cmemcreator_arg_file_1 + " " + cmemcreator_arg_file_2 + " " + cmemcreator_arg_file_3, 0) == false)
                                         {
@@ -1593,7 +1593,7 @@ namespace WindowsFormsApplication1
                                             form_VZ.CurReport.write_divider_to_info();
                                             throw new System.ArgumentException();
                                         }
-                                        app_converted_temp = true;
+                                        app_converted = true;
                                     }
                                 }
                                 else if (use_dmf == "false")
