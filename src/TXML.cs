@@ -82,7 +82,7 @@ namespace WindowsFormsApplication1
         {
             this.form_VZ = form_VZ;
 
-            //verze konfiguraèních souborù
+            //verze konfiguračních souborů
             configuration_version = "v-1.05";
         }
 
@@ -206,9 +206,9 @@ namespace WindowsFormsApplication1
                 settings_file.XmlResolver = null;
                 // settings.xml is read from Data_path, the same location Change_language and
                 // creat_settings_xml write to.
-                settings_file.Load(form_VZ.CurBin.Data_path + "\\settings.xml");//naètení souboru
+                settings_file.Load(form_VZ.CurBin.Data_path + "\\settings.xml");//načtení souboru
 
-                //Èíst Language:
+                //Číst Language:
                 settings_node = settings_file.SelectSingleNode("VZ_settings_file/Language");
                 // A missing Language element makes settings_node null, and this line throws into
                 // the catch.
@@ -276,7 +276,7 @@ namespace WindowsFormsApplication1
                 }
                 form_VZ.CurReport.Write_to_Info("Current language: " + current_language);
 
-                //Èíst poslední použitý soubor:
+                //Číst poslední použitý soubor:
                 settings_node = settings_file.SelectSingleNode("VZ_settings_file/Last_licence_file");
                 // creat_settings_xml writes "..." here by default. That text is taken and logged
                 // as it stands, with no check.
@@ -307,7 +307,7 @@ namespace WindowsFormsApplication1
                 settings_node = form_VZ.CurXML.settings_file.SelectSingleNode("VZ_settings_file/Language");
                 // The value is stored exactly as given, with no check. It only takes effect at the
                 // next Load_settings, and only if it is one of the five names that switch accepts.
-                settings_node.InnerText = new_language;//Zmìna Language na new_language
+                settings_node.InnerText = new_language;//Změna Language na new_language
                 // Save writes the whole in-memory document back over settings.xml, so
                 // Last_licence_file is saved as well, as it was loaded.
                 form_VZ.CurXML.settings_file.Save(form_VZ.CurBin.Data_path + "\\settings.xml");
@@ -329,7 +329,7 @@ namespace WindowsFormsApplication1
             XmlTextWriter writer = null;
             string path = form_VZ.CurBin.Data_path + "\\settings.xml";//Cesta a název souboru
 
-            try //Zachytávaní chyb pri vytváøeni a zapisu do settings.xml
+            try //Zachytávaní chyb pri vytvářeni a zapisu do settings.xml
             {
 
                 // Opening the writer on this path creates the file or overwrites an existing
@@ -396,7 +396,7 @@ namespace WindowsFormsApplication1
             // BP_configuration.xml from the directory of Application.ExecutablePath.
             string path = form_VZ.CurBin.Application_path + "\\BP_configuration.xml";//Cesta a název souboru
 
-            try //Zachytávaní chyb pri vytváøeni a zapisu do xml
+            try //Zachytávaní chyb pri vytvářeni a zapisu do xml
             {
 
                 // UTF-8 keeps the accented Czech item names written below, such as "Jednokabinové
@@ -435,7 +435,7 @@ namespace WindowsFormsApplication1
                 writer.WriteEndElement();
 
                 //device
-                writer.WriteStartElement("Available_device");//poèet devicu
+                writer.WriteStartElement("Available_device");//počet devicu
                 writer.WriteStartElement("Number_of_device");
                 // One device is declared, and exactly one Device_1 element is written below.
                 // Load_BP_configuration reads this number into count_device.
